@@ -1,0 +1,362 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// HUD controller for the weapon icon and ammo label. mInstance exposes the live instance
+/// statically and is null when none exists.
+/// </summary>
+public class NGUI : MonoBehaviour
+{
+    public static NGUI mInstance;
+
+    GameObject go;
+
+    private UISprite goGunName;
+
+    /// <summary>
+    /// The default matches the sprite Start assigns first, so an empty or unrecognised equipped
+    /// list still leaves the two consistent.
+    /// </summary>
+    public string curWeapon = "Deagle";
+
+    /// <summary>
+    /// True when the last parsed ammo count is zero or below. Stays false for "NA".
+    /// </summary>
+    public bool noClips = false;
+
+    private void Awake()
+    {
+        mInstance = this;
+    }
+
+    void OnDestroy()
+    {
+        // Clear only if this object is still the registered one, so a newer instance that already
+        // replaced mInstance is not nulled.
+        if (mInstance == this)
+        {
+            mInstance = null;
+        }
+    }
+
+	void Start () {
+        if (GameObject.Find("Bullets") != null)
+        {
+            go = GameObject.Find("Bullets");
+        }
+        if (GameObject.Find("SwitchButtonBackground") != null)
+        {
+            goGunName = GameObject.Find("SwitchButtonBackground").GetComponent<UISprite>();
+            goGunName.spriteName = "Deagle";
+        }
+
+        // On FreeRun7 and FreeRun7_1 the equipped list is ignored and only a knife is offered.
+        if (Application.loadedLevelName != "FreeRun7" && Application.loadedLevelName != "FreeRun7_1")
+        {
+            // Only the first name in the list is used. An empty list, or a name with no case here,
+            // keeps the Deagle defaults.
+            string[] names = GrowthManagerKit.GetCurEquippedWeaponNameList();
+            if (names.Length > 0)
+            {
+                // Some inventory names differ from the HUD name and sprite. For example, "M4"
+                // shows sprite "M79" and sets curWeapon to "STW-25". Each curWeapon value set here
+                // must be a case label in receiveGunName, which maps it back to the same sprite.
+                switch (names[0])
+                {
+                    case "DesertEagle":
+                        goGunName.spriteName = "Deagle";
+                        curWeapon = "Deagle";
+                        break;
+                    case "M67":
+                        goGunName.spriteName = "M67";
+                        curWeapon = "M67";
+                        break;
+                    case "M4":
+                        goGunName.spriteName = "M79";
+                        curWeapon = "STW-25";
+                        break;
+                    case "M87T":
+                        goGunName.spriteName = "M87T";
+                        curWeapon = "M87T";
+                        break;
+                    case "AK47":
+                        goGunName.spriteName = "MP5KA4";
+                        curWeapon = "MP5KA4";
+                        break;
+                    case "RPG":
+                        goGunName.spriteName = "RPG";
+                        curWeapon = "RPG";
+                        break;
+                    case "BallisticKnife":
+                        goGunName.spriteName = "BallisticKnife";
+                        curWeapon = "BallisticKnife";
+                        break;
+                    case "AWP":
+                        goGunName.spriteName = "AWP";
+                        curWeapon = "Blaser R93";
+                        break;
+                    case "G36K":
+                        goGunName.spriteName = "G36K";
+                        curWeapon = "G36K";
+                        break;
+                    case "GLOCK21":
+                        goGunName.spriteName = "GLOCK21";
+                        curWeapon = "GLOCK21";
+                        break;
+                    case "MP5KA5":
+                        goGunName.spriteName = "MP5KA5";
+                        curWeapon = "MP5KA5";
+                        break;
+                    case "UZI":
+                        goGunName.spriteName = "UZI";
+                        curWeapon = "UZI";
+                        break;
+                    case "MilkBomb":
+                        goGunName.spriteName = "MilkBomb";
+                        curWeapon = "MilkBomb";
+                        break;
+                    case "M249":
+                        goGunName.spriteName = "M249";
+                        curWeapon = "M249";
+                        break;
+                    case "CandyRifle":
+                        goGunName.spriteName = "CandyRifle";
+                        curWeapon = "CandyRifle";
+                        break;
+                    case "ChristmasSniper":
+                        goGunName.spriteName = "ChristmasSniper";
+                        curWeapon = "ChristmasSniper";
+                        break;
+                    case "GingerbreadBomb":
+                        goGunName.spriteName = "GingerbreadBomb";
+                        curWeapon = "GingerbreadBomb";
+                        break;
+                    case "GingerbreadKnife":
+                        goGunName.spriteName = "GingerbreadKnife";
+                        curWeapon = "GingerbreadKnife";
+                        break;
+                    case "SantaGun":
+                        goGunName.spriteName = "SantaGun";
+                        curWeapon = "SantaGun";
+                        break;
+                    case "AUG":
+                        goGunName.spriteName = "AUG";
+                        curWeapon = "AUG";
+                        break;
+                    case "M3":
+                        goGunName.spriteName = "M3";
+                        curWeapon = "M3";
+                        break;
+                    case "M134":
+                        goGunName.spriteName = "M134";
+                        curWeapon = "M134";
+                        break;
+                    case "G36K1":
+                        goGunName.spriteName = "G36K1";
+                        curWeapon = "G36K1";
+                        break;
+                    case "RAZER":
+                        goGunName.spriteName = "RAZER";
+                        curWeapon = "RAZER";
+                        break;
+                    case "FRF2":
+                        goGunName.spriteName = "FRF2";
+                        curWeapon = "FRF2";
+                        break;
+                    case "M1Carbine":
+                        goGunName.spriteName = "M1Carbine";
+                        curWeapon = "M1Carbine";
+                        break;
+                    case "MiniCannon":
+                        goGunName.spriteName = "MiniCannon";
+                        curWeapon = "MiniCannon";
+                        break;
+                    case "TeslaP1":
+                        goGunName.spriteName = "TeslaP1";
+                        curWeapon = "TeslaP1";
+                        break;
+                    case "Predator":
+                        goGunName.spriteName = "Predator";
+                        curWeapon = "Predator";
+                        break;
+                    case "Blink":
+                        goGunName.spriteName = "Blink";
+                        curWeapon = "Blink";
+                        break;
+                    case "Assault":
+                        goGunName.spriteName = "Assault";
+                        curWeapon = "Assault";
+                        break;
+                }
+            }
+        } else {
+            // A stored "GingerbreadKnife" value of 1 or more selects that knife. A missing key
+            // reads as 0 and falls back to BallisticKnife.
+            if (PlayerPrefs.GetInt("GingerbreadKnife", 0) >= 1)
+            {
+                goGunName.spriteName = "GingerbreadKnife";
+                curWeapon = "GingerbreadKnife";
+            }
+            else
+            {
+                goGunName.spriteName = "BallisticKnife";
+                curWeapon = "BallisticKnife";
+            }
+        }
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    /// <summary>
+    /// The label text is set before any parsing, so it always shows the raw string.
+    /// </summary>
+    void receiveBullets(string strbullets)
+    {
+        if (go != null)
+        {
+            go.GetComponent<UILabel>().text = strbullets;
+        }
+        // The count before the first space decides the flag. "0 | 90" sets noClips to true and "12
+        // | 90" sets it to false. A non-numeric first token makes int.Parse throw, and noClips
+        // keeps its old value.
+        if (strbullets.Contains("|"))
+        {
+            string[] strsplits = strbullets.Split(' ');
+            if (int.Parse(strsplits[0]) > 0)
+            {
+                noClips = false;
+            }
+            else
+            {
+                noClips = true;
+            }
+        }
+        else if (strbullets == "NA")
+        {
+            noClips = false;
+        }
+        else
+        {
+            // A plain number such as "0" sets noClips. Any other text throws FormatException here.
+            int bullets = int.Parse(strbullets);
+            if (bullets > 0)
+            {
+                noClips = false;
+            }
+            else
+            {
+                noClips = true;
+            }
+        } 
+    }
+
+    void receiveGunName(string strGunName)
+    {
+        // curWeapon takes the name even when no case matches. In that case the previous sprite
+        // stays on screen.
+        curWeapon = strGunName;
+        switch (strGunName)
+        {
+            case "Deagle":
+                goGunName.spriteName = "Deagle";
+                break;
+            case "M67":
+                goGunName.spriteName = "M67";
+                break;
+            // Sprite names differ for two weapons: "STW-25" uses "M79" and "Blaser R93" uses
+            // "AWP".
+            case "STW-25":
+                goGunName.spriteName = "M79";
+                break;
+            case "M87T":
+                goGunName.spriteName = "M87T";
+                break;
+            case "MP5KA4":
+                goGunName.spriteName = "MP5KA4";
+                break;
+            case "RPG":
+                goGunName.spriteName = "RPG";
+                break;
+            case "BallisticKnife":
+                goGunName.spriteName = "BallisticKnife";
+                break;
+            case "Blaser R93":
+                goGunName.spriteName = "AWP";
+                break;
+            case "G36K":
+                goGunName.spriteName = "G36K";
+                break;
+            case "GLOCK21":
+                goGunName.spriteName = "GLOCK21";
+                break;
+            case "MP5KA5":
+                goGunName.spriteName = "MP5KA5";
+                break;
+            case "UZI":
+                goGunName.spriteName = "UZI";
+                break;
+            case "MilkBomb":
+                goGunName.spriteName = "MilkBomb";
+                break;
+            case "M249":
+                goGunName.spriteName = "M249";
+                break;
+            case "CandyRifle":
+                goGunName.spriteName = "CandyRifle";
+                break;
+            case "ChristmasSniper":
+                goGunName.spriteName = "ChristmasSniper";
+                break;
+            case "GingerbreadBomb":
+                goGunName.spriteName = "GingerbreadBomb";
+                break;
+            case "GingerbreadKnife":
+                goGunName.spriteName = "GingerbreadKnife";
+                break;
+            case "SantaGun":
+                goGunName.spriteName = "SantaGun";
+                break;
+            case "AUG":
+                goGunName.spriteName = "AUG";
+                break;
+            case "M3":
+                goGunName.spriteName = "M3";
+                break;
+            case "M134":
+                goGunName.spriteName = "M134";
+                break;
+            case "G36K1":
+                goGunName.spriteName = "G36K1";
+                break;
+            case "RAZER":
+                goGunName.spriteName = "RAZER";
+                break;
+            case "FRF2":
+                goGunName.spriteName = "FRF2";
+                break;
+            case "M1Carbine":
+                goGunName.spriteName = "M1Carbine";
+                break;
+            case "MiniCannon":
+                goGunName.spriteName = "MiniCannon";
+                break;
+            case "TeslaP1":
+                goGunName.spriteName = "TeslaP1";
+                break;
+            case "Predator":
+                goGunName.spriteName = "Predator";
+                break;
+            case "Blink":
+                goGunName.spriteName = "Blink";
+                break;
+            case "Assault":
+                goGunName.spriteName = "Assault";
+                break;
+            default:
+            break;
+        }
+    }
+}

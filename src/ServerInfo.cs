@@ -1,0 +1,7 @@
+/// <summary>
+/// Has no members and holds no data.
+/// </summary>
+public class ServerInfo
+{
+	
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Logs each UIMenuDirector event, as an example of subscribing to them.
+/// </summary>
+public class UIEventListenerDemo : MonoBehaviour {
+	
+	void Start () {
+		// Subscribing in Start means this runs once per object lifetime, not on each enable.
+		UIMenuDirector.OnGamePaused += new UIMenuDirector.GamePauseEventHandler(OnGamePaused);
+		UIMenuDirector.OnGameMenu += new UIMenuDirector.GameMenuEventHandler(OnGameMenu);
+		UIMenuDirector.OnGamePlay += new UIMenuDirector.GamePlayEventHandler(OnGamePlay);
+		UIMenuDirector.OnGameRestart += new UIMenuDirector.GameRestartEventHandler(OnGameRestart);
+		UIMenuDirector.OnGameResume += new UIMenuDirector.GameResumeEventHandler(OnGameResume);
+		UIMenuDirector.OnModSelect += new UIMenuDirector.GameModSelectEventHandler(OnModSelect);
+	}
+	
+	void OnDisable () {
+		// Removing works with a new delegate instance because delegates compare equal by target
+		// and method. This unhooks the static events so they don't keep calling a disabled object.
+		UIMenuDirector.OnGamePaused -= new UIMenuDirector.GamePauseEventHandler(OnGamePaused);
+		UIMenuDirector.OnGameMenu -= new UIMenuDirector.GameMenuEventHandler(OnGameMenu);
+		UIMenuDirector.OnGamePlay -= new UIMenuDirector.GamePlayEventHandler(OnGamePlay);
+		UIMenuDirector.OnGameRestart -= new UIMenuDirector.GameRestartEventHandler(OnGameRestart);
+		UIMenuDirector.OnGameResume -= new UIMenuDirector.GameResumeEventHandler(OnGameResume);
+		UIMenuDirector.OnModSelect -= new UIMenuDirector.GameModSelectEventHandler(OnModSelect);
+	}
+	
+		
+	void OnGamePaused() {
+		Debug.Log("Receive a game pause event.");
+	}
+	
+	void OnGameMenu() {
+		Debug.Log("Receive a game menu event.");
+	}
+	
+	void OnGamePlay() {
+		Debug.Log("Receive a Play event.");
+	}
+	
+	void OnGameResume(){
+		Debug.Log("Receive a Resume event.");
+	}
+	
+	void OnGameRestart(){
+		Debug.Log("Receive a game Restart event.");
+	}
+	
+	/// <summary>
+	/// The tag is received but not used in the log.
+	/// </summary>
+	void OnModSelect(UIMenuDirector.SceneModTag sTag){
+		Debug.Log("Receive a game Mod Select event.");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
