@@ -3,6 +3,47 @@ using System.Collections;
 using System;
 using System.Collections.Generic;
 
+public enum WeaponType
+{
+	Deagle,
+	M67,
+	M87T,
+	MP5KA4,
+	RPG,
+	STW_25,
+	BallisticKnife,
+	AWP,
+	G36K,
+	GLOCK21,
+	MP5KA5,
+	UZI,
+	MilkBomb,
+	M249,
+	CandyRifle,
+	ChristmasSniper,
+	GingerbreadBomb,
+	GingerbreadKnife,
+	SantaGun,
+	AUG,
+	M3,
+	M134,
+	G36K1,
+	RAZER,
+	FRF2,
+	M1Carbine,
+	MiniCannon,
+	TeslaP1,
+	Predator,
+	Blink,
+	Assault,
+}
+
+public enum PlayerStatus
+{
+	idle,
+	dead,
+}
+
 public class PlayerLogic : MonoBehaviour
 {
 	public static PlayerLogic mInstance = null;

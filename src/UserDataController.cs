@@ -4,6 +4,124 @@ using System.Collections.Generic;
 
 //---------------------------------------------------------------------------------------------
 
+public struct GItemId
+{
+    public int mId_1;
+    public int mId_2;
+    public int mId_3;
+    public int mId_4;
+
+    public GItemId(int id1, int id2, int id3, int id4)
+    {
+        mId_1 = id1;
+        mId_2 = id2;
+        mId_3 = id3;
+        mId_4 = id4;
+    }
+}
+
+public enum GItemPurchaseType
+{
+    CoinsPurchase,
+    GemPurchase,
+}
+
+/// <summary>
+/// Value type filled by GetItemInfo and shown by UIStoreWeaponPrefab.
+/// </summary>
+public struct GItemInfo
+{
+    public string mName;
+    public string mNameDisplay;
+
+    public GItemId mId;
+    public GItemPurchaseType mPurchasedType;
+    public int mUnlockCLevel;
+
+    public bool mIsEnabled;
+    public bool mIsEquipped;
+    public int mCurWeaponLevel;
+    public int mMaxWeaponLevel;
+    public bool mCanUpgrade;
+    public bool mCanBeAutoUnlocked;
+    public int mAutoUnlockLevel;
+
+    public int mPrice;
+    public int offRate;
+    public string offRateDescription;
+
+    public string mLogoSpriteName;
+    public string mWeaponLevelSpriteName;
+    public string mPowerSpriteName;
+    public string mClipSpriteName;
+    public string mFireRateSpriteName;
+}
+
+/// <summary>
+/// Value type filled by GetSkinItemInfo.
+/// </summary>
+public struct GSkinItemInfo
+{
+    public string mName;
+    public string mNameDisplay;
+
+    public GItemId mId;
+    public GItemPurchaseType mPurchasedType;
+    public int mUnlockCLevel;
+
+    public int mPrice;
+    public bool mIsEnabled;
+
+    public string mLogoSpriteName;
+    public string mHeadMaterialName;
+    public string mBodyMaterialName;
+    public string mHandMaterialName;
+}
+
+public enum AutoGiftType
+{
+    GiftBox,
+    Coins,
+}
+
+/// <summary>
+/// One Christmas auto gift, as RecevieOneGift hands it out.
+/// </summary>
+public struct AutoGiftInfo
+{
+    public AutoGiftType gType;
+    public int num;
+    public string spriteName;
+}
+
+public enum FightingStatisticsTag
+{
+    tMaxDeadOneRound,
+    tTotalTwoKill,
+    tTotalFourKill,
+    tTotalSixKill,
+    tTotalEightKill,
+    tTotalGoldLikeKill,
+    tTotalHeadshotKill,
+    tTotalKillInLocalWifiMultiplayer,
+    tTotalKillInWorldwideMultiplayer,
+    tTotalStrongholdModeVictory,
+    tLevelUp,
+    tTotalKillingCompetitionModeVictory,
+}
+
+/// <summary>
+/// Chat message types; the chat settings store AllPlayers and TeamOnly as 1 and 2.
+/// </summary>
+public enum MsgType
+{
+    AllPlayers = 1,
+    TeamOnly = 2,
+    System,
+}
+
+//-----------------------------------
+
 public struct GArmorItemInfo
 {
     /// <summary>
@@ -30,6 +148,9 @@ public struct GArmorItemInfo
     public string mInGameLogoSpriteNameBg;
 
     public int mScoreForRating;
+
+    public int mDurabilityInGame;
+    public bool mIsInAutoSupplyStatus;
 }
 
 //-----------------------------------

@@ -1,0 +1,8 @@
+// SKELETON: replaced by the real class (issue 8).
+using UnityEngine;
+using System.Collections.Generic;
+public class CRPlayer : MonoBehaviour {
+	public static CRPlayer mInstance;
+	public class Prop { public string PropIconName; public int PropNum; public bool PropSelected; }
+	public List<Prop> m_Propslist = new List<Prop>();
+}

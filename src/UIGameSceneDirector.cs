@@ -1,0 +1,10 @@
+// SKELETON: replaced by the real class (issue 8).
+using UnityEngine;
+public class UIGameSceneDirector : MonoBehaviour {
+	public static UIGameSceneDirector mInstance;
+	public delegate void MediKitEventHandler();
+	public static event MediKitEventHandler OnMediKit;
+	public delegate void AddArmorEventHandler();
+	public static event AddArmorEventHandler OnAddArmor;
+	public void MediKitBtnPressed() {} public void AddArmorBtnPressed() {}
+}
