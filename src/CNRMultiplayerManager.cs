@@ -44,6 +44,8 @@ public enum GrowthGameRatingTag
 
 public class CNRMultiplayerManager : MonoBehaviour {
 	public static CNRMultiplayerManager mInstance;
+	void Awake() { mInstance = this; }
+	void OnDestroy() { if(mInstance == this) mInstance = null; }
 	public class StrongholdInfo { public int MAX_RESOURCES, copResource, robberResource; public StrongholdHoldState holdState_1, holdState_2; }
 	public class KillingCompetitionInfo { public int MAXKilling, copKilling, robberKilling; }
 	public class ModeInfo { public GrowthGameModeTag mCurMode; public StrongholdInfo mStrongholdInfo = new StrongholdInfo(); public KillingCompetitionInfo mKillingCompetitionInfo = new KillingCompetitionInfo(); }

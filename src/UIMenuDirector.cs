@@ -3,6 +3,8 @@ using UnityEngine;
 using System.Collections.Generic;
 public class UIMenuDirector : MonoBehaviour {
 	public static UIMenuDirector mInstance;
+	void Awake() { mInstance = this; }
+	void OnDestroy() { if(mInstance == this) mInstance = null; }
 	public enum PanelTag { PausePanel, GameOverPanel, CtrlPanel, VerifyPanel, TipsPanel, WeaponsPanel, CoinsPanel, YouDiePanel, YouLosePanel, YouWinPanel, ChatPanel, UIRootLoading, ResultPanel, ShopPanel, ToolBarPanel };
 	public enum SceneTag { MainMenu, Store };
 	public enum SceneModTag { Nil };

@@ -2,6 +2,8 @@
 using UnityEngine;
 public class UIStoreDirector : MonoBehaviour {
 	public static UIStoreDirector mInstance;
+	void Awake() { mInstance = this; }
+	void OnDestroy() { if(mInstance == this) mInstance = null; }
 	public enum PurchaseStaus { Nil, Processing };
 	public PurchaseStaus purchaseStaus;
 	public void CoinPageBtnPressed() {} public void WeaponPageBtnPressed() {} public void SkinPageBtnPressed() {}
