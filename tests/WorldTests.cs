@@ -92,26 +92,20 @@ public class WorldTests : SceneTest
         Assert.Equal(string.Empty, label.text);
     }
 
-    [Fact]
-    public void NicknameInputsShowTheStoredNameAndStoreWhatIsTypedWithoutUnderscores()
+    [Theory]
+    [InlineData(typeof(NickNameInputSyn))]
+    [InlineData(typeof(NickNameInputSynInMenu))]
+    public void NicknameInputShowsTheStoredNameAndStoresWhatIsTypedWithoutUnderscores(System.Type input)
     {
         UserDataController.SetMyNickName("Sniper");
-        UILabel inGame = Add<UILabel>("NickName");
-        inGame.gameObject.AddComponent<NickNameInputSyn>();
+        UILabel label = Add<UILabel>("NickName");
+        label.gameObject.AddComponent(input);
         Host.Frame();
-        Assert.Equal("Sniper", inGame.text);
-        inGame.text = "a_b_c";
+        Assert.Equal("Sniper", label.text);
+        label.text = "a_b_c";
         Host.Frame();
-        Assert.Equal("abc", inGame.text);
+        Assert.Equal("abc", label.text);
         Assert.Equal("abc", UserDataController.GetMyNickName());
-
-        UILabel inMenu = Add<UILabel>("MenuNickName");
-        inMenu.gameObject.AddComponent<NickNameInputSynInMenu>();
-        Host.Frame();
-        Assert.Equal("abc", inMenu.text);
-        inMenu.text = "x_y";
-        Host.Frame();
-        Assert.Equal("xy", UserDataController.GetMyNickName());
     }
 
     NGUI WeaponHud(out UISprite gun, out UILabel bullets)
