@@ -361,8 +361,8 @@ public class UIMenuDirectorExt : MonoBehaviour {
         UIMenuDirector.mInstance.PopPanel(UIMenuDirector.PanelTag.ShopPanel);
         UIMenuDirector.mInstance.PushPanel(UIMenuDirector.PanelTag.ToolBarPanel);
         UIMenuDirector.mInstance.PushPanel(UIMenuDirector.PanelTag.CtrlPanel);
-        UIMenuDirector.mInstance.gemsPage.SetActive(true);
-        UIMenuDirector.mInstance.coinsPage.SetActive(false);
+        UIMenuDirector.mInstance.gemsPage.SetActive(false);
+        UIMenuDirector.mInstance.coinsPage.SetActive(true);
         UIMenuDirector.mInstance.addCoinBtn.isEnabled = false;
         UIMenuDirector.mInstance.addGemBtn.isEnabled = true;
     }
@@ -371,8 +371,8 @@ public class UIMenuDirectorExt : MonoBehaviour {
         UIMenuDirector.mInstance.PopPanel(UIMenuDirector.PanelTag.ShopPanel);
         UIMenuDirector.mInstance.PushPanel(UIMenuDirector.PanelTag.ToolBarPanel);
         UIMenuDirector.mInstance.PushPanel(UIMenuDirector.PanelTag.CtrlPanel);
-        UIMenuDirector.mInstance.gemsPage.SetActive(false);
-        UIMenuDirector.mInstance.coinsPage.SetActive(true);
+        UIMenuDirector.mInstance.gemsPage.SetActive(true);
+        UIMenuDirector.mInstance.coinsPage.SetActive(false);
         UIMenuDirector.mInstance.addCoinBtn.isEnabled = true;
         UIMenuDirector.mInstance.addGemBtn.isEnabled = false;
     }
@@ -413,6 +413,7 @@ public class UIMenuDirectorExt : MonoBehaviour {
                 }
             case UIButtonEventKit.ButtonName.Item3:
                 {
+                    Unibiller.initiatePurchase(items[2], string.Empty);
                     break;
                 }
             case UIButtonEventKit.ButtonName.Item4:
