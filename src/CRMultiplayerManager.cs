@@ -1,11 +1,27 @@
-// SKELETON: replaced by the real class (issue 8).
 using UnityEngine;
 using System.Collections.Generic;
+
+/// <summary>
+/// The CR mode's round: the chat messages received, whether the portal door is open (0) or closed,
+/// and the seconds left in the round, which the HUD shows.
+/// </summary>
 public class CRMultiplayerManager : MonoBehaviour {
 	public static CRMultiplayerManager mInstance;
-	void Awake() { mInstance = this; }
-	void OnDestroy() { if(mInstance == this) mInstance = null; }
+
 	public List<string> mMessageList = new List<string>();
 	public int mEDoorOpenOrClose;
 	public float mGameRoundTimeRest;
+
+	void Awake()
+	{
+		mInstance = this;
+	}
+
+	void OnDestroy()
+	{
+		if(mInstance == this)
+		{
+			mInstance = null;
+		}
+	}
 }
