@@ -1,8 +1,31 @@
-// SKELETON: replaced by the real class (issue 7).
 using UnityEngine;
+
+/**
+ * 单机敌人管理：难度
+ */
+
 public class SingleEnemyManager : MonoBehaviour {
+	
 	public static SingleEnemyManager mInstance;
-	void Awake() { mInstance = this; }
-	void OnDestroy() { if(mInstance == this) mInstance = null; }
-	public int Difficulty;
+	
+	/// <summary>
+	/// 1 to 3 (easy, normal, hard), as UISingleEventListener stores it; PlayerLogic.PlayerDamage
+	/// weights damage by it.
+	/// </summary>
+	public int Difficulty = 1;
+	
+	void Awake()
+	{
+		mInstance = this;
+		
+		Difficulty = PlayerPrefs.GetInt("SingleModeChapterOneDifficulty", 1);
+	}
+	
+	void OnDestroy()
+	{
+		if(mInstance == this)
+		{
+			mInstance = null;
+		}
+	}
 }
