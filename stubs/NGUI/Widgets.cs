@@ -6,13 +6,13 @@ using UnityEngine;
 public class UIWidget : MonoBehaviour
 {
     [SerializeField] Color mColor = Color.white;
-    public int changeCount;
 
     public Color color { get { return mColor; } set { mColor = value; } }
 
     public float alpha { get { return mColor.a; } set { mColor.a = value; } }
 
-    public void MarkAsChanged() { changeCount++; }
+    /// <summary>Nothing is drawn here, so there is nothing to redraw.</summary>
+    public void MarkAsChanged() { }
 }
 
 public class UILabel : UIWidget
@@ -76,7 +76,7 @@ public static class UICamera
 
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Method { Linear, EaseIn, EaseOut, EaseInOut }
+    public enum Method { Linear, EaseOut }
 
     public Method method = Method.Linear;
     public float duration = 1f;
@@ -100,13 +100,7 @@ public abstract class UITweener : MonoBehaviour
 
     float Ease(float t)
     {
-        switch (method)
-        {
-            case Method.EaseIn: return t * t;
-            case Method.EaseOut: return 1f - (1f - t) * (1f - t);
-            case Method.EaseInOut: return t < 0.5f ? 2f * t * t : 1f - 2f * (1f - t) * (1f - t);
-            default: return t;
-        }
+        return method == Method.EaseOut ? 1f - (1f - t) * (1f - t) : t;
     }
 
     protected abstract void Apply(float factor);

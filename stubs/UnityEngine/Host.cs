@@ -122,16 +122,6 @@ namespace UnityEngine
             if (c is Behaviour && ((Behaviour)c).enabled && !c.destroyed) Call(c, "OnEnable", null);
         }
 
-        internal static void Wake(GameObject root)
-        {
-            List<KeyValuePair<GameObject, bool>> states = ActiveStates(root);
-            foreach (KeyValuePair<GameObject, bool> s in states)
-            {
-                if (!s.Key.activeInHierarchy) continue;
-                foreach (Component c in s.Key.components.ToArray()) Enable(c);
-            }
-        }
-
         internal static List<KeyValuePair<GameObject, bool>> ActiveStates(GameObject root)
         {
             List<KeyValuePair<GameObject, bool>> states = new List<KeyValuePair<GameObject, bool>>();
@@ -178,7 +168,7 @@ namespace UnityEngine
                     gameObjects.Remove(s.Key);
                     allObjects.Remove(s.Key);
                 }
-                go.transform.Detach();
+                go.transform.SetParentSilently(null);
             }
             else if (obj is Component)
             {

@@ -10,15 +10,9 @@ namespace UnityEngine
 
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
-        public static Vector2 zero { get { return new Vector2(0f, 0f); } }
-
-        public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-
-        public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
 
         public override string ToString() { return "(" + x + ", " + y + ")"; }
     }
@@ -47,8 +41,6 @@ namespace UnityEngine
 
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 
-        public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
-
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
@@ -71,10 +63,6 @@ namespace UnityEngine
         }
 
         public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
-
-        public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-
-        public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
 
         public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
     }
@@ -154,8 +142,6 @@ namespace UnityEngine
 
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
-        public Color(float r, float g, float b) : this(r, g, b, 1f) { }
-
         public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
 
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
@@ -189,27 +175,11 @@ namespace UnityEngine
 
     public static class Mathf
     {
-        public const float PI = (float)Math.PI;
-
         public static float Abs(float f) { return Math.Abs(f); }
-
-        public static int Abs(int i) { return Math.Abs(i); }
 
         public static float Clamp01(float t) { return t < 0f ? 0f : t > 1f ? 1f : t; }
 
-        public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
-
-        public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
-
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-
-        public static float Min(float a, float b) { return Math.Min(a, b); }
-
-        public static float Max(float a, float b) { return Math.Max(a, b); }
-
-        public static float Sin(float f) { return (float)Math.Sin(f); }
-
-        public static float Cos(float f) { return (float)Math.Cos(f); }
     }
 
     public static class Random
@@ -229,7 +199,5 @@ namespace UnityEngine
 
         /// <summary>Both ends inclusive.</summary>
         public static float Range(float min, float max) { return min + (max - min) * (float)generator.NextDouble(); }
-
-        public static float value { get { return (float)generator.NextDouble(); } }
     }
 }

@@ -65,8 +65,9 @@ namespace UnityEngine
             }
             copy.transform.position = position;
             copy.transform.rotation = rotation;
+            List<KeyValuePair<GameObject, bool>> before = Host.ActiveStates(copy);
             copy.asset = false;
-            Host.Wake(copy);
+            Host.ApplyActiveChanges(before);
             return asComponent != null ? map[asComponent] : copy;
         }
 
@@ -75,7 +76,6 @@ namespace UnityEngine
             GameObject copy = new GameObject(source.name);
             copy.asset = true;
             copy.tag = source.tag;
-            copy.layer = source.layer;
             copy.activeSelfValue = source.activeSelf;
             map[source] = copy;
             map[source.transform] = copy.transform;
@@ -128,8 +128,6 @@ namespace UnityEngine
         public static void Destroy(Object obj) { Host.DestroyNow(obj); }
 
         public static void Destroy(Object obj, float t) { Host.DestroyLater(obj, t); }
-
-        public static void DestroyImmediate(Object obj) { Host.DestroyNow(obj); }
     }
 
     public sealed class GameObject : Object
@@ -138,7 +136,6 @@ namespace UnityEngine
         internal bool activeSelfValue = true;
         internal bool asset;
         public string tag = "Untagged";
-        public int layer;
 
         public GameObject() : this("New Game Object") { }
 
@@ -156,8 +153,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
 
         public bool activeSelf { get { return activeSelfValue; } }
-
-        internal bool inScene { get { return transform.root.gameObject.asset == false && !destroyed; } }
 
         public bool activeInHierarchy
         {
@@ -199,13 +194,6 @@ namespace UnityEngine
         {
             foreach (Component c in components) if (c is T && !c.destroyed) return c as T;
             return null;
-        }
-
-        public T[] GetComponents<T>() where T : class
-        {
-            List<T> found = new List<T>();
-            foreach (Component c in components) if (c is T && !c.destroyed) found.Add(c as T);
-            return found.ToArray();
         }
 
         public T GetComponentInChildren<T>() where T : class
@@ -264,8 +252,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-
         public Collider collider { get { return GetComponent<Collider>(); } }
 
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -284,8 +270,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
-
-        public T[] GetComponents<T>() where T : class { return gameObject.GetComponents<T>(); }
 
         public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
 
@@ -319,10 +303,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
-
-        public void StopAllCoroutines() { Host.coroutines.RemoveAll(c => c.owner == this); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class YieldInstruction { }
@@ -370,13 +350,6 @@ namespace UnityEngine
             if (value != null) value.children.Add(this);
         }
 
-        internal void Detach()
-        {
-            if (parentValue != null) parentValue.children.Remove(this);
-        }
-
-        public Transform root { get { return parentValue == null ? this : parentValue.root; } }
-
         public int childCount { get { return children.Count; } }
 
         public Transform GetChild(int index) { return children[index]; }
@@ -417,12 +390,6 @@ namespace UnityEngine
             set { rotation = Quaternion.Euler(value); }
         }
 
-        public Vector3 localEulerAngles
-        {
-            get { return localRotation.eulerAngles; }
-            set { localRotation = Quaternion.Euler(value); }
-        }
-
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public Vector3 TransformPoint(Vector3 p) { return rotation * Vector3.Scale(lossyScale, p) + position; }
@@ -440,8 +407,6 @@ namespace UnityEngine
             if (relativeTo == Space.Self) localRotation = localRotation * turn;
             else rotation = turn * rotation;
         }
-
-        public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(xAngle, yAngle, zAngle, Space.Self); }
 
         public void LookAt(Transform target) { LookAt(target.position); }
 

@@ -25,8 +25,6 @@ namespace UnityEngine
 
         public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
 
-        public static float GetFloat(string key) { return Get(key, 0f); }
-
         public static void SetFloat(string key, float value) { values[key] = value; }
 
         public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
@@ -157,8 +155,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public int playCount;
-
-        public bool isPlaying { get { return playCount > 0; } }
 
         public void Play() { playCount++; }
     }
