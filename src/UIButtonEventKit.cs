@@ -26,52 +26,9 @@ public class UIButtonEventKit : MonoBehaviour {
 	/// </summary>
 	void OnClick()
 	{
-		switch(buttonName)
+		if(buttonName != ButtonName.Nil)
 		{
-		case ButtonName.Item1:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item1);
-				break;
-			}
-		case ButtonName.Item2:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item2);
-				break;
-			}
-		case ButtonName.Item3:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item3);
-				break;
-			}
-		case ButtonName.Item4:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item4);
-				break;
-			}
-		case ButtonName.Item5:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item5);
-				break;
-			}
-		case ButtonName.Item6:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item6);
-				break;
-			}
-		case ButtonName.Item7:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item7);
-				break;
-			}
-		case ButtonName.Item8:
-			{
-				UIMenuDirectorExt.mInstance.BuyBtnPressed(ButtonName.Item8);
-				break;
-			}
-		default:
-			{
-				break;
-			}
+			UIMenuDirectorExt.mInstance.BuyBtnPressed(buttonName);
 		}
 	}
 }

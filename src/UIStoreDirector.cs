@@ -37,6 +37,18 @@ public class UIStoreDirector : MonoBehaviour {
 	public GameObject skinLockSprite = null;
 	
 	private PurchasableItem[] items;
+	
+	/// <summary>
+	/// The purchase buttons in catalogue order: a button's place here is its item's slot, so the
+	/// gem packs start at 11, after the Christmas and gift packs.
+	/// </summary>
+	private static readonly UIStoreBtnEvent.ButtonName[] purchaseButtons = {
+		UIStoreBtnEvent.ButtonName.Item1, UIStoreBtnEvent.ButtonName.Item2, UIStoreBtnEvent.ButtonName.Item3,
+		UIStoreBtnEvent.ButtonName.Item4, UIStoreBtnEvent.ButtonName.Item5, UIStoreBtnEvent.ButtonName.Item6,
+		UIStoreBtnEvent.ButtonName.Item7, UIStoreBtnEvent.ButtonName.Item8,
+		UIStoreBtnEvent.ButtonName.ChristmasPack, UIStoreBtnEvent.ButtonName.GiftPackSmall, UIStoreBtnEvent.ButtonName.GiftPackBig,
+		UIStoreBtnEvent.ButtonName.GemItem1, UIStoreBtnEvent.ButtonName.GemItem2, UIStoreBtnEvent.ButtonName.GemItem3,
+		UIStoreBtnEvent.ButtonName.GemItem4, UIStoreBtnEvent.ButtonName.GemItem5 };
 	private bool isWeaponListBuilt = false;
 	private int curSkinIndex = 0;	// index in UserDataController.AllSkinNameList of the skin shown
 	
@@ -172,56 +184,10 @@ public class UIStoreDirector : MonoBehaviour {
 		{
 			items = Unibiller.AllPurchasableItems;
 		}
-		switch(button)
+		int tSlot = System.Array.IndexOf(purchaseButtons, button);
+		if(tSlot >= 0)
 		{
-		case UIStoreBtnEvent.ButtonName.Item1:
-			Unibiller.initiatePurchase(items[0], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.Item2:
-			Unibiller.initiatePurchase(items[1], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.Item3:
-			Unibiller.initiatePurchase(items[2], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.Item4:
-			Unibiller.initiatePurchase(items[3], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.Item5:
-			Unibiller.initiatePurchase(items[4], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.Item6:
-			Unibiller.initiatePurchase(items[5], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.Item7:
-			Unibiller.initiatePurchase(items[6], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.Item8:
-			Unibiller.initiatePurchase(items[7], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.ChristmasPack:
-			Unibiller.initiatePurchase(items[8], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.GiftPackSmall:
-			Unibiller.initiatePurchase(items[9], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.GiftPackBig:
-			Unibiller.initiatePurchase(items[10], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.GemItem1:
-			Unibiller.initiatePurchase(items[11], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.GemItem2:
-			Unibiller.initiatePurchase(items[12], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.GemItem3:
-			Unibiller.initiatePurchase(items[13], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.GemItem4:
-			Unibiller.initiatePurchase(items[14], string.Empty);
-			break;
-		case UIStoreBtnEvent.ButtonName.GemItem5:
-			Unibiller.initiatePurchase(items[15], string.Empty);
-			break;
+			Unibiller.initiatePurchase(items[tSlot], string.Empty);
 		}
 	}
 	
