@@ -76,6 +76,9 @@ public class MainMenuDirector : MonoBehaviour {
 		giftPackPanel.SetActive(true);
 		
 		// RecevieOneGift credits the gift and resets the timer itself; its num is only shown.
+		// With no gift due the panel shows none.
+		giftSprite.spriteName = "";
+		giftNumLabel.text = "";
 		if(UserDataController.CanGetAutoGift())
 		{
 			AutoGiftInfo tGift = UserDataController.RecevieOneGift();

@@ -50,6 +50,7 @@ public class UIStoreDirector : MonoBehaviour {
 		UIStoreBtnEvent.ButtonName.GemItem1, UIStoreBtnEvent.ButtonName.GemItem2, UIStoreBtnEvent.ButtonName.GemItem3,
 		UIStoreBtnEvent.ButtonName.GemItem4, UIStoreBtnEvent.ButtonName.GemItem5 };
 	private bool isWeaponListBuilt = false;
+	private string upgradeBtnText = null;	// the upgrade button's text on a fresh entry
 	private int curSkinIndex = 0;	// index in UserDataController.AllSkinNameList of the skin shown
 	
 	void Awake()
@@ -100,6 +101,7 @@ public class UIStoreDirector : MonoBehaviour {
 				tEntry.gItemInfo = UserDataController.GetItemInfo(tName, tId, false);
 				tEntry.upgradeGItemInfo = UserDataController.GetItemInfo(tName, tId, true);
 				tEntry.transform.parent = weaponListParent;
+				if(tEntry.upgradeBtn != null) upgradeBtnText = tEntry.upgradeBtn.GetComponentInChildren<UILabel>().text;
 			}
 			isWeaponListBuilt = true;
 		}
@@ -152,6 +154,8 @@ public class UIStoreDirector : MonoBehaviour {
 			UIStoreWeaponPrefab tEntry = entry.GetComponent<UIStoreWeaponPrefab>();
 			tEntry.gItemInfo = UserDataController.GetItemInfo(weaponName, info.mId, false);
 			tEntry.upgradeGItemInfo = UserDataController.GetItemInfo(weaponName, info.mId, true);
+			// readData only ever writes "Unlock", so the button first reads as on a fresh entry.
+			if(tEntry.upgradeBtn != null) tEntry.upgradeBtn.GetComponentInChildren<UILabel>().text = upgradeBtnText;
 			tEntry.readData(tEntry.gItemInfo);
 		}
 		else

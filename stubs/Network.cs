@@ -1,7 +1,8 @@
 // Stand-in for the game server (Photon Cloud) and the local Wi-Fi peers (servers and other machines,
-// not rebuilt). In-process: a room list of (name, players, max players), and delivery of a message to
-// named peers or to every peer as GameObject.Find(obj).SendMessage(method, param). Here every peer is
-// this process, so a message reaches this scene once per named peer, and once when sent to all.
+// not rebuilt). In-process: a room list of (name, players, max players). A message to named peers goes
+// to those other machines: it is recorded in sent as (peer, obj, method, param) and does not reach this
+// scene. A message to all peers reaches this scene too, as GameObject.Find(obj).SendMessage(method,
+// param). Arrive plays a message coming in from another peer, for tests and drivers.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -24,19 +25,23 @@ public static class Network
     /// <summary>The rooms the server lists.</summary>
     public static readonly List<NetworkRoom> rooms = new List<NetworkRoom>();
 
-    static Network() { Host.Resetting += rooms.Clear; }
+    /// <summary>The messages sent to named peers: (peer, obj, method, param).</summary>
+    public static readonly List<string[]> sent = new List<string[]>();
+
+    static Network() { Host.Resetting += rooms.Clear; Host.Resetting += sent.Clear; }
 
     public static void SendTo(string[] peers, string obj, string method, string param)
     {
-        foreach (string peer in peers) Deliver(obj, method, param);
+        foreach (string peer in peers) sent.Add(new[] { peer, obj, method, param });
     }
 
     public static void SendToAll(string obj, string method, string param)
     {
-        Deliver(obj, method, param);
+        Arrive(obj, method, param);
     }
 
-    static void Deliver(string obj, string method, string param)
+    /// <summary>A message arriving from another peer.</summary>
+    public static void Arrive(string obj, string method, string param)
     {
         GameObject go = GameObject.Find(obj);
         if (go != null) go.SendMessage(method, param, SendMessageOptions.DontRequireReceiver);

@@ -79,6 +79,8 @@ public class MainMenuTests : SceneTest
         // Pressed again at once: the next gift is not due, so nothing more is credited.
         Press(UIMainMenuBtnEvent.ButtonName.GetGift);
         Assert.Equal(2, UserDataController.GetCurGiftBoxTotal());
+        Assert.Empty(menu.giftSprite.spriteName);
+        Assert.Empty(menu.giftNumLabel.text);
 
         Press(UIMainMenuBtnEvent.ButtonName.CloseGetGiftPanel);
         Assert.False(menu.giftPackPanel.activeSelf);

@@ -86,7 +86,8 @@ public class MultiplayerTests : SceneTest
         Assert.False(GameObject.Find("PlayerBlood").GetComponent<GUITexture>().enabled);
         player.PlayerDamageStrOnline("B@600");
         Assert.Equal(0, player.blood);
-        Assert.Equal(1, player.killedNum);                   // every peer is this process
+        Assert.Equal(new[] { new[] { "B", "ExampleCharacter", "AddOneKill", "A@600" } }, Network.sent);
+        Assert.Equal(0, player.killedNum);
         Assert.Equal(0, mgr.myModeInfo.mKillingCompetitionInfo.copKilling);  // not Killing Competition
     }
 
@@ -98,8 +99,8 @@ public class MultiplayerTests : SceneTest
         mgr.myModeInfo.mCurMode = GrowthGameModeTag.tKillingCompetition;
         UILabel feed = Reader<UILabel>(UIDataReader.IntDataName.IntData_CNRMsg, Add<UISprite>("TextBack"));
 
-        Network.SendTo(new[] { "A" }, "ExampleCharacter", "AddOneKill", "B@250");
-        Network.SendTo(new[] { "A" }, "ExampleCharacter", "AddOneKill", "D@30");
+        Network.Arrive("ExampleCharacter", "AddOneKill", "B@250");
+        Network.Arrive("ExampleCharacter", "AddOneKill", "D@30");
         Host.Frames(2);
 
         Assert.Equal(2, player.killedNum);

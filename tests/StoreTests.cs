@@ -18,7 +18,7 @@ public class StoreTests : SceneTest
 
         GameObject prefab = Host.Prefab("WeaponEntry");
         GameObject upgrade = Obj("Upgrade", prefab);
-        Obj("Label", upgrade).AddComponent<UILabel>();
+        Obj("Label", upgrade).AddComponent<UILabel>().text = "Upgrade";
         upgrade.AddComponent<UIStoreBtnEvent>().buttonName = B.Upgrade;
         UIStoreWeaponPrefab entry = prefab.AddComponent<UIStoreWeaponPrefab>();
         entry.wpType = UIStoreWeaponPrefab.WPType.WPType_WeaponPrefab;
@@ -172,6 +172,8 @@ public class StoreTests : SceneTest
         Assert.Equal(1, PlayerPrefs.GetInt("ChristmasSniper", 0));
         Assert.False(sniper.lockSprite.activeSelf);
         Assert.False(sniper.upgradeBtn.activeSelf);
+        sniper.upgradeBtn.SetActive(true);
+        Assert.Equal("Upgrade", Text(sniper.upgradeBtn));
     }
 
     [Fact]
