@@ -181,9 +181,6 @@ public class PlayerLogic : MonoBehaviour
 		}
 		
         UIGameSceneDirectorForArmAndBlood = GameObject.Find("UIGameSceneDirector");
-        UIGameSceneDirector.OnMediKit += OnMediKit;
-        UIGameSceneDirector.OnAddArmor += OnAddArmor;
-		UIMenuDirector.OnSoundSetting += OnSoundSetting;
 		if(PlayerPrefs.GetInt("IsSoundEffectEnabled", 1) == 0)
 		{
 			transform.Find("AudioListenerControl").localPosition = new Vector3(0, 10000, 0);
@@ -206,7 +203,7 @@ public class PlayerLogic : MonoBehaviour
             blood = 0;
 			bDied = true;
 			goDied.renderer.enabled = bDied;
-			gameObject.GetComponent<CharacterController>().enabled = true;
+			gameObject.GetComponent<CharacterController>().enabled = false;
 			PeopleNum--;
 			deadNum++;
             killNumNoDie = 0;
@@ -675,6 +672,13 @@ public class PlayerLogic : MonoBehaviour
 	
 	public void OnGameOver()
 	{
+	}
+	
+	private void OnEnable()
+	{
+        UIGameSceneDirector.OnMediKit += OnMediKit;
+        UIGameSceneDirector.OnAddArmor += OnAddArmor;
+		UIMenuDirector.OnSoundSetting += OnSoundSetting;
 	}
 	
 	private void OnDisable()

@@ -58,6 +58,7 @@ public class SingleModeRespawnControl : MonoBehaviour {
 		PlayerLogic.mInstance.blood = 100;
 		PlayerLogic.mInstance.bDied = false;
 		PlayerLogic.mInstance.goDied.renderer.enabled = false;
+		PlayerLogic.mInstance.GetComponent<CharacterController>().enabled = true;
 	}
 	
 	void OnNoToRespawn()

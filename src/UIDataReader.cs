@@ -283,7 +283,9 @@ public class UIDataReader : MonoBehaviour {
 			}
 			
 			if(TextBackIfHave == 0){
-				TextBackSprite.GetComponent<UISprite>().alpha = 0;
+				if(TextBackSprite != null){
+					TextBackSprite.GetComponent<UISprite>().alpha = 0;
+				}
 			}
 			else{
 				if(TextBackSprite != null){
@@ -391,7 +393,9 @@ public class UIDataReader : MonoBehaviour {
 			}
 			
 			if(ifHave == 0){
-				TextBackSprite.GetComponent<UISprite>().alpha = 0;
+				if(TextBackSprite != null){
+					TextBackSprite.GetComponent<UISprite>().alpha = 0;
+				}
 			}
 			else{
 				if(TextBackSprite != null){

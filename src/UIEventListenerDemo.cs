@@ -5,8 +5,8 @@ using UnityEngine;
 /// </summary>
 public class UIEventListenerDemo : MonoBehaviour {
 	
-	void Start () {
-		// Subscribing in Start means this runs once per object lifetime, not on each enable.
+	void OnEnable () {
+		// Subscribing on each enable pairs with OnDisable, so a re-enabled listener hears the events again.
 		UIMenuDirector.OnGamePaused += new UIMenuDirector.GamePauseEventHandler(OnGamePaused);
 		UIMenuDirector.OnGameMenu += new UIMenuDirector.GameMenuEventHandler(OnGameMenu);
 		UIMenuDirector.OnGamePlay += new UIMenuDirector.GamePlayEventHandler(OnGamePlay);

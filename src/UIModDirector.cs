@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the team bars, labels and flags of the multiplayer HUD. Start picks which widgets show
-/// for the current mode and caches the bar maximum. Update then refreshes the bars each frame, but
+/// for the current mode. Update then refreshes the bars each frame, reading the mode's maximum, but
 /// only for Stronghold and Killing Competition.
 /// </summary>
 public class UIModDirector : MonoBehaviour {
@@ -48,8 +48,8 @@ public class UIModDirector : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs once from Start, so a later mode or team change is not reflected in visibility,
-	/// maximums or the head icon.
+	/// Runs once from Start, so a later mode or team change is not reflected in visibility or the
+	/// head icon.
 	/// </summary>
 	void SetTeamInfo(){
 		if(CNRMultiplayerManager.mInstance!=null){
@@ -58,23 +58,23 @@ public class UIModDirector : MonoBehaviour {
 					copResHeadSprite.SetActive(true);
 				}
 
-				if(copResHeadSprite != null){
+				if(copResSprite != null){
 					copResSprite.SetActive(true);
 				}
 
-				if(copResHeadSprite != null){
+				if(copResBackSprite != null){
 					copResBackSprite.SetActive(true);
 				}
 
-				if(copResHeadSprite != null){
+				if(robberResHeadSprite != null){
 					robberResHeadSprite.SetActive(true);
 				}
 
-				if(copResHeadSprite != null){
+				if(robberResSprite != null){
 					robberResSprite.SetActive(true);
 				}
 		
-				if(copResHeadSprite != null){
+				if(robberResBackSprite != null){
 					robberResBackSprite.SetActive(true);
 				}
 			}else if(CNRMultiplayerManager.mInstance.myModeInfo.mCurMode == GrowthGameModeTag.tKillingCompetition){
@@ -82,23 +82,23 @@ public class UIModDirector : MonoBehaviour {
 					copResHeadSprite.SetActive(true);
 				}
 				
-				if(copResHeadSprite != null){
+				if(copResSprite != null){
 					copResSprite.SetActive(true);
 				}
 				
-				if(copResHeadSprite != null){
+				if(copResBackSprite != null){
 					copResBackSprite.SetActive(true);
 				}
 				
-				if(copResHeadSprite != null){
+				if(robberResHeadSprite != null){
 					robberResHeadSprite.SetActive(true);
 				}
 				
-				if(copResHeadSprite != null){
+				if(robberResSprite != null){
 					robberResSprite.SetActive(true);
 				}
 				
-				if(copResHeadSprite != null){
+				if(robberResBackSprite != null){
 					robberResBackSprite.SetActive(true);
 				}
 
@@ -116,23 +116,23 @@ public class UIModDirector : MonoBehaviour {
 					copResHeadSprite.SetActive(false);
 				}
 				
-				if(copResHeadSprite != null){
+				if(copResSprite != null){
 					copResSprite.SetActive(false);
 				}
 				
-				if(copResHeadSprite != null){
+				if(copResBackSprite != null){
 					copResBackSprite.SetActive(false);
 				}
 				
-				if(copResHeadSprite != null){
+				if(robberResHeadSprite != null){
 					robberResHeadSprite.SetActive(false);
 				}
 				
-				if(copResHeadSprite != null){
+				if(robberResSprite != null){
 					robberResSprite.SetActive(false);
 				}
 				
-				if(copResHeadSprite != null){
+				if(robberResBackSprite != null){
 					robberResBackSprite.SetActive(false);
 				}
 				
@@ -155,9 +155,8 @@ public class UIModDirector : MonoBehaviour {
 			
 		}
 
-		// Only the maximum for the current mode is cached and the other stays 0. The bar methods
-		// divide by it, so it must be nonzero before Update runs; Start running first ensures it
-		// is set.
+		// Only the maximum for the current mode is read here; the bar methods read theirs again
+		// each frame, so a mode set after Start still has its maximum.
 		if(CNRMultiplayerManager.mInstance!=null){
 			if(CNRMultiplayerManager.mInstance.myModeInfo.mCurMode == GrowthGameModeTag.tStronghold){
 				resourceTotalNum	= CNRMultiplayerManager.mInstance.myModeInfo.mStrongholdInfo.MAX_RESOURCES;
@@ -178,6 +177,7 @@ public class UIModDirector : MonoBehaviour {
 	}
 
 	void SetResourceBarStrongHold(){
+		resourceTotalNum	= CNRMultiplayerManager.mInstance.myModeInfo.mStrongholdInfo.MAX_RESOURCES;
 		copResourceNum		= CNRMultiplayerManager.mInstance.myModeInfo.mStrongholdInfo.copResource;
 		robberResourceNum	= CNRMultiplayerManager.mInstance.myModeInfo.mStrongholdInfo.robberResource;
 		
@@ -229,6 +229,7 @@ public class UIModDirector : MonoBehaviour {
 	}
 
 	void SetResourceBarKillingCompetition(){
+		killTotalNum		= CNRMultiplayerManager.mInstance.myModeInfo.mKillingCompetitionInfo.MAXKilling;
 		copKillNum			= CNRMultiplayerManager.mInstance.myModeInfo.mKillingCompetitionInfo.copKilling;
 		robberKillNum		= CNRMultiplayerManager.mInstance.myModeInfo.mKillingCompetitionInfo.robberKilling;
 		

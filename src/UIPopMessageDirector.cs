@@ -28,6 +28,9 @@ public class UIPopMessageDirector : MonoBehaviour {
 		// The last instance to wake wins, and UIPopMessagePrefab reaches the queue through this
 		// field.
 		mInstance	= this;
+	}
+
+	void OnEnable(){
 		GrowthManger.OnGrowthPrompt += OnGrowthPrompt;
 	}
 
@@ -115,7 +118,10 @@ public class UIPopMessageDirector : MonoBehaviour {
 		}else if(type == GrowthPrometType.CoinsAdd){
 			mPopMessageList.Add("+"+num);
 		}else if(type == GrowthPrometType.ArmorBody){
+			// Armor prompts carry no text and spawn no pop-up, so their type leaves the queue again.
+			mPopMessageTypeList.RemoveAt(mPopMessageTypeList.Count - 1);
 		}else if(type == GrowthPrometType.ArmorHead){
+			mPopMessageTypeList.RemoveAt(mPopMessageTypeList.Count - 1);
 		}
 	}
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class UISingleEventListener : MonoBehaviour {
-	void Awake(){
+	void OnEnable(){
 		UISinglePlayerDirector.OnChapterChoice			+= OnChapterChoice;
 		UISinglePlayerDirector.OnDifficultySelect		+= OnDifficultySelect;
 		UISinglePlayerDirector.OnReadArchive			+= OnReadArchive;

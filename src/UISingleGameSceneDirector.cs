@@ -172,10 +172,9 @@ public class UISingleGameSceneDirector : MonoBehaviour {
 		{
 			if(GrowthManagerKit.GetCoins() >= SingleModeSupplyManager.mInstance.BloodPakPrices[SingleModeSupplyManager.mInstance.BloodPakNumBuyed])
 			{
-				// The label is set from the price before BloodPakBuy runs, so it shows the price
-				// just paid, not the price of the next medkit.
-				medikitPriceLabel.text = "x " + SingleModeSupplyManager.mInstance.BloodPakPrices[SingleModeSupplyManager.mInstance.BloodPakNumBuyed].ToString();
 				SingleModeSupplyManager.mInstance.BloodPakBuy();
+				// Set after BloodPakBuy, so it shows the price of the next medkit.
+				medikitPriceLabel.text = "x " + SingleModeSupplyManager.mInstance.BloodPakPrices[SingleModeSupplyManager.mInstance.BloodPakNumBuyed].ToString();
 				medikitLeftNumLabel.text = (SingleModeSupplyManager.mInstance.BloodPakNumBuyLimit - SingleModeSupplyManager.mInstance.BloodPakNumBuyed).ToString();
 				
 				medikitNum += 1;
@@ -195,9 +194,9 @@ public class UISingleGameSceneDirector : MonoBehaviour {
 			if(GrowthManagerKit.GetCoins() >= SingleModeSupplyManager.mInstance.BulletPakPrices[SingleModeSupplyManager.mInstance.BulletPakNumBuyed])
 			{
 				
-				// Shows the price just paid, read before BulletPakBuy changes the bought count.
-				clipPriceLabel.text = "x " + SingleModeSupplyManager.mInstance.BulletPakPrices[SingleModeSupplyManager.mInstance.BulletPakNumBuyed].ToString();
 				SingleModeSupplyManager.mInstance.BulletPakBuy();
+				// Shows the next clip's price, read after BulletPakBuy changes the bought count.
+				clipPriceLabel.text = "x " + SingleModeSupplyManager.mInstance.BulletPakPrices[SingleModeSupplyManager.mInstance.BulletPakNumBuyed].ToString();
 				clipLeftNumLabel.text = (SingleModeSupplyManager.mInstance.BulletPakNumBuyLimit - SingleModeSupplyManager.mInstance.BulletPakNumBuyed).ToString();
 				
 				clipNum += 1;
@@ -390,8 +389,8 @@ public class UISingleGameSceneDirector : MonoBehaviour {
 	
 	public void DieCloseShopBtnPressed()
 			{
-				shopPanel.SetActive(true);
-				diedPanel.SetActive(false);
+				shopPanel.SetActive(false);
+				diedPanel.SetActive(true);
 				toolBarPanel.SetActive(true);
 				controlPanel.SetActive(true);
 			}

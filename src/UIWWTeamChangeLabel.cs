@@ -9,16 +9,15 @@ public class UIWWTeamChangeLabel : MonoBehaviour {
 	// Use this for initialization	
 	void Start () {
 
-		// The counter runs even while the label is empty, so text set late in a cycle can be
-		// cleared sooner.
+		// The counter runs only while the label shows text.
 		frame = 0;
 		this.gameObject.GetComponent<UILabel>().text = string.Empty;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		frame++;
 		if (this.gameObject.GetComponent<UILabel>().text != string.Empty){
+			frame++;
 			if (frame>256){ 
 				this.gameObject.GetComponent<UILabel>().text = string.Empty;
 				frame = 0;

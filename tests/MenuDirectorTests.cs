@@ -41,8 +41,10 @@ public class MenuDirectorTests : SceneTest
     [Fact]
     public void PauseResumeAndRestartMovePanelsAndReachListener()
     {
-        Add<UIEventListenerDemo>("Listener");
+        UIEventListenerDemo listener = Add<UIEventListenerDemo>("Listener");
         Host.Frame();
+        listener.enabled = false;
+        listener.enabled = true;    // hears the events again once enabled
 
         ext.PauseBtnPressed();
         Assert.True(Open(Tag.PausePanel));

@@ -126,6 +126,7 @@ public class MultiplayerTests : SceneTest
         Host.Frame();
         Assert.True(player.bDied);
         Assert.True(GameObject.Find("IsDied").renderer.enabled);
+        Assert.False(player.GetComponent<CharacterController>().enabled);
         Assert.Equal("5", seconds.text);
 
         player.lastDateTime = player.lastDateTime.AddSeconds(-2);
@@ -136,6 +137,7 @@ public class MultiplayerTests : SceneTest
         Assert.Equal(Vector3.zero, player.transform.position);
         Host.Frames(12);
         Assert.False(player.bDied);
+        Assert.True(player.GetComponent<CharacterController>().enabled);
         Assert.Equal(100, player.blood);
         Assert.Equal(new Vector3(10, 0, 0), player.transform.position);
         Assert.Equal(string.Empty, seconds.text);
@@ -177,6 +179,8 @@ public class MultiplayerTests : SceneTest
         medi.buttonName = UIGameSceneBtnEvent.ButtonName.MediKit;
         UIGameSceneBtnEvent armor = Add<UIGameSceneBtnEvent>("AddArmorBtn");
         armor.buttonName = UIGameSceneBtnEvent.ButtonName.AddArmor;
+        player.enabled = false;
+        player.enabled = true;      // heeds the buttons again once enabled
 
         Click(medi);
         Assert.Equal(100, player.blood);
@@ -250,6 +254,12 @@ public class MultiplayerTests : SceneTest
         Assert.False(d.copResSprite.activeSelf);
         Assert.False(d.robberResSprite.activeSelf);
         Assert.False(d.copResourceLabel.activeSelf);
+
+        mgr.myModeInfo.mCurMode = GrowthGameModeTag.tKillingCompetition;    // set after Start
+        mgr.myModeInfo.mKillingCompetitionInfo.MAXKilling = 20;
+        mgr.myModeInfo.mKillingCompetitionInfo.copKilling = 5;
+        Host.Frame();
+        Assert.Equal("5/20", d.copResourceLabel.GetComponent<UILabel>().text);
     }
 
     [Fact]

@@ -69,6 +69,9 @@ public class PopMessageTests : SceneTest
 	{
 		PlayerLogic player = Scene();
 		Host.Frame(1f);
+		director.enabled = false;
+		director.enabled = true;	// hears prompts again once enabled
+		GrowthManger.GenGrowthPromptEvent(GrowthPrometType.ArmorHead, 1, string.Empty);	// has no pop-up
 
 		player.addKilledNum(5);
 

@@ -169,6 +169,7 @@ public class SinglePlayerTests : SceneTest
         Assert.Equal("3", d.respawnTimesLabel.text);
         Assert.Equal("30", d.respawnCostLabel.text);
         Assert.True(GameObject.Find("IsDied").renderer.enabled);
+        Assert.False(player.GetComponent<CharacterController>().enabled);
 
         Press(B.YesToRespawn);      // 20 gems < 30: the gem shop opens
         Assert.True(d.shopPanel.activeSelf && d.gemsPage.activeSelf);
@@ -176,6 +177,10 @@ public class SinglePlayerTests : SceneTest
         Assert.Equal(3, PlayerPrefs.GetInt("SingleModeRespawnLimit"));
         Assert.True(player.bDied);
 
+        Press(B.DieCloseShop);      // back to the died panel
+        Assert.False(d.shopPanel.activeSelf);
+        Assert.True(d.diedPanel.activeSelf);
+        Press(B.YesToRespawn);
         PlayerPrefs.SetInt("GameGems", 100);
         Press(B.CloseShop);         // back to the died panel
         Assert.False(d.shopPanel.activeSelf);
@@ -185,6 +190,7 @@ public class SinglePlayerTests : SceneTest
         Assert.Equal(2, PlayerPrefs.GetInt("SingleModeRespawnLimit"));
         Assert.Equal(100, player.blood);
         Assert.False(player.bDied);
+        Assert.True(player.GetComponent<CharacterController>().enabled);
         Assert.False(GameObject.Find("IsDied").renderer.enabled);
         Assert.False(d.diedPanel.activeSelf);
     }
@@ -306,6 +312,9 @@ public class SinglePlayerTests : SceneTest
         Assert.False(menu.difficultySelectPanel.activeSelf);
 
         Click(MBtn(M.Chapter1));
+        GameObject listener = GameObject.Find("Listener");
+        listener.SetActive(false);
+        listener.SetActive(true);   // still starts the run after being switched off and on
         Click(menu.normalBtn);
         Assert.True(menu.loadingPanel.activeSelf);
         Assert.Equal("SingleMode_1", Application.loadedLevelName);

@@ -84,7 +84,7 @@ public class WorldTests : SceneTest
     {
         UILabel label = Add<UILabel>("TeamChange");
         label.gameObject.AddComponent<UIWWTeamChangeLabel>();
-        Host.Frame();
+        Host.Frames(300);   // the count starts with the text, not while the label is empty
         label.text = "You are a Cop";
         Host.Frames(255);
         Assert.Equal("You are a Cop", label.text);
