@@ -122,12 +122,12 @@ public enum MsgType
 
 //-----------------------------------
 
+/// <summary>
+/// Value type filled by GetArmorItemInfo. Fields that method does not set keep their defaults:
+/// null strings and arrays, zero numbers, false.
+/// </summary>
 public struct GArmorItemInfo
 {
-    /// <summary>
-    /// Value type filled by GetArmorItemInfo. Fields that method does not set keep their defaults:
-    /// null strings and arrays, zero numbers, false.
-    /// </summary>
     public string mName;
     public string mNameDisplay;
 
@@ -345,30 +345,30 @@ public class UserDataController : MonoBehaviour {
             // are 100 (1%) → 20..30, 98..99 (2%) → 10..20, 81..97 (17%) → 5..10, and 1..80 (80%) →
             // 1..5.
             int tRanPro = UnityEngine.Random.Range(1, 100 + 1);
-            int final = 0;
+            int tInnerRoll;
 
             // Only the lower bound of each test decides, since the upper one repeats the band
             // above. Both ends of each inner range are inclusive, so neighbouring bands share 20,
             // 10 and 5.
             if (tRanPro <= 100 && tRanPro > 99)
             {
-                final = UnityEngine.Random.Range(20, 30 + 1);
+                tInnerRoll = UnityEngine.Random.Range(20, 30 + 1);
             }
             else if(tRanPro <= 99 && tRanPro > 97)
             {
-                final = UnityEngine.Random.Range(10, 20 + 1);
+                tInnerRoll = UnityEngine.Random.Range(10, 20 + 1);
             }
             else if (tRanPro <= 97 && tRanPro > 80)
             {
-                final = UnityEngine.Random.Range(5, 10 + 1);
+                tInnerRoll = UnityEngine.Random.Range(5, 10 + 1);
             }
             else
             {
-                final = UnityEngine.Random.Range(1, 5 + 1);
+                tInnerRoll = UnityEngine.Random.Range(1, 5 + 1);
             }
 
             // Always a multiple of 10, from 10 to 300. Example: an inner roll of 7 gives 70 coins.
-            return final * 10;
+            return tInnerRoll * 10;
         }
 
         /// <summary>
@@ -1478,7 +1478,7 @@ public class UserDataController : MonoBehaviour {
               // dropped.
               for (int i = 1; i < tNameList.Length; i = i + 1)    
               {
-                  PlayerPrefs.SetString("CurWeaponEquiped_" + (i).ToString(), PlayerPrefs.GetString("CurWeaponEquiped_" + (i + 1).ToString()));
+                  PlayerPrefs.SetString("CurWeaponEquiped_" + i.ToString(), PlayerPrefs.GetString("CurWeaponEquiped_" + (i + 1).ToString()));
               }
               PlayerPrefs.SetString("CurWeaponEquiped_" + tNameList.Length.ToString(), tapedWeaponName);
           }
@@ -4568,18 +4568,18 @@ public class UserDataController : MonoBehaviour {
       {
           // Stored as 1 or 2 and cast straight to MsgType, so the enum must keep those numeric
           // values.
-          return (MsgType)(PlayerPrefs.GetInt("ChatMessageSendType", 1));
+          return (MsgType)(PlayerPrefs.GetInt("ChatMessageSendType", (int)MsgType.AllPlayers));
       }
       public static void SwitchChatMessageSendType()
       {
           // Toggles between 1 and 2. Any other stored value is reset to 1.
-          if (PlayerPrefs.GetInt("ChatMessageSendType", 1) == 1)
+          if (PlayerPrefs.GetInt("ChatMessageSendType", (int)MsgType.AllPlayers) == (int)MsgType.AllPlayers)
           {
-              PlayerPrefs.SetInt("ChatMessageSendType", 2);
+              PlayerPrefs.SetInt("ChatMessageSendType", (int)MsgType.TeamOnly);
           }
           else
           {
-              PlayerPrefs.SetInt("ChatMessageSendType", 1);
+              PlayerPrefs.SetInt("ChatMessageSendType", (int)MsgType.AllPlayers);
           }
       }
 
@@ -4605,18 +4605,18 @@ public class UserDataController : MonoBehaviour {
       public static MsgType GetChatMessageReceiveType()
       {
           // Same 1 or 2 encoding as the send type, cast straight to MsgType.
-          return (MsgType)(PlayerPrefs.GetInt("ChatMessageReceiveType", 1));
+          return (MsgType)(PlayerPrefs.GetInt("ChatMessageReceiveType", (int)MsgType.AllPlayers));
       }
       public static void SwitchChatMessageReceiveType()
       {
           // Toggles between 1 and 2. Any other stored value is reset to 1.
-          if (PlayerPrefs.GetInt("ChatMessageReceiveType", 1) == 1)
+          if (PlayerPrefs.GetInt("ChatMessageReceiveType", (int)MsgType.AllPlayers) == (int)MsgType.AllPlayers)
           {
-              PlayerPrefs.SetInt("ChatMessageReceiveType", 2);
+              PlayerPrefs.SetInt("ChatMessageReceiveType", (int)MsgType.TeamOnly);
           }
           else
           {
-              PlayerPrefs.SetInt("ChatMessageReceiveType", 1);
+              PlayerPrefs.SetInt("ChatMessageReceiveType", (int)MsgType.AllPlayers);
           }
       }
 

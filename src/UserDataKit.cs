@@ -69,19 +69,19 @@ public class UserDataKit : MonoBehaviour {
 	/// <summary>
 	/// Nil and unknown types are ignored and nothing is stored.
 	/// </summary>
-	public static void SetWeaponLevel(Weapon_Type type,int iTemp) {
+	public static void SetWeaponLevel(Weapon_Type type,int level) {
 		switch (type){
 		case Weapon_Type.AK:
-				PlayerPrefs.SetInt("AK",iTemp);
+				PlayerPrefs.SetInt("AK",level);
 					break;
 		case Weapon_Type.Deagle:
-				PlayerPrefs.SetInt("Deagle",iTemp);
+				PlayerPrefs.SetInt("Deagle",level);
 					break;
 		case Weapon_Type.M4:
-				PlayerPrefs.SetInt("M4",iTemp);
+				PlayerPrefs.SetInt("M4",level);
 					break;
 		case Weapon_Type.Rifle:
-				PlayerPrefs.SetInt("Rifle",iTemp);
+				PlayerPrefs.SetInt("Rifle",level);
 					break;
 		}
 	}
