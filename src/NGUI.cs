@@ -9,7 +9,7 @@ public class NGUI : MonoBehaviour
 {
     public static NGUI mInstance;
 
-    GameObject go;
+    GameObject goBullets;
 
     private UISprite goGunName;
 
@@ -42,7 +42,7 @@ public class NGUI : MonoBehaviour
 	void Start () {
         if (GameObject.Find("Bullets") != null)
         {
-            go = GameObject.Find("Bullets");
+            goBullets = GameObject.Find("Bullets");
         }
         if (GameObject.Find("SwitchButtonBackground") != null)
         {
@@ -215,9 +215,9 @@ public class NGUI : MonoBehaviour
     /// </summary>
     void receiveBullets(string strbullets)
     {
-        if (go != null)
+        if (goBullets != null)
         {
-            go.GetComponent<UILabel>().text = strbullets;
+            goBullets.GetComponent<UILabel>().text = strbullets;
         }
         // The count before the first space decides the flag. "0 | 90" sets noClips to true and "12
         // | 90" sets it to false. A non-numeric first token makes int.Parse throw, and noClips
@@ -241,8 +241,7 @@ public class NGUI : MonoBehaviour
         else
         {
             // A plain number such as "0" sets noClips. Any other text throws FormatException here.
-            int bullets = int.Parse(strbullets);
-            if (bullets > 0)
+            if (int.Parse(strbullets) > 0)
             {
                 noClips = false;
             }

@@ -57,7 +57,7 @@ public class PlayerLogic : MonoBehaviour
 	
 	public Transform playerBot;
 	private Vector3 playerPositon;
-	private GameObject go;
+	private GameObject goSeconds;
 	
 	public bool bDied = false;	
 	public GameObject goDied;
@@ -107,9 +107,9 @@ public class PlayerLogic : MonoBehaviour
 		blood = 100;
 		killedNum = 0;
 		killNumNoDie = 0;
-		go = GameObject.Find("Seconds");
+		goSeconds = GameObject.Find("Seconds");
         bDied = false;
-		go.GetComponent<UILabel>().text = string.Empty;
+		goSeconds.GetComponent<UILabel>().text = string.Empty;
 		
 		lastDateTime = System.DateTime.Now;
 		
@@ -129,8 +129,7 @@ public class PlayerLogic : MonoBehaviour
 	{
 		int tMaxDead = GrowthManagerKit.GetFightingStatisticsValue(FightingStatisticsTag.tMaxDeadOneRound);
 		
-		int tMax = System.Math.Max(tMaxDead, deadNum);
-		GrowthManagerKit.SetFightingStatisticsValue(FightingStatisticsTag.tMaxDeadOneRound, tMax);
+		GrowthManagerKit.SetFightingStatisticsValue(FightingStatisticsTag.tMaxDeadOneRound, System.Math.Max(tMaxDead, deadNum));
 		
         if(mInstance == this)
         {
@@ -141,8 +140,8 @@ public class PlayerLogic : MonoBehaviour
 	public Vector3 GetSpawnPlayerPosition()
 	{
 		Vector3 tSpawnPos = Vector3.zero;
-		int temp = UnityEngine.Random.Range(1,5);
-		switch(temp)
+		int spawnIndex = UnityEngine.Random.Range(1,5);
+		switch(spawnIndex)
 		{
 			case 1:
 				tSpawnPos = GameObject.Find("SpawnList/Position1").transform.position;
@@ -341,31 +340,31 @@ public class PlayerLogic : MonoBehaviour
 		
 		TimeSpan tsLastTime = new System.TimeSpan(lastDateTime.Ticks);
 		TimeSpan tsNow = new System.TimeSpan(now.Ticks);
-		TimeSpan sub = tsNow.Subtract(tsLastTime).Duration();
+		TimeSpan elapsed = tsNow.Subtract(tsLastTime).Duration();
 
-		if(sub.Seconds >= 5)
+		if(elapsed.Seconds >= 5)
 		{
-			go.GetComponent<UILabel>().text = string.Empty;
+			goSeconds.GetComponent<UILabel>().text = string.Empty;
 		}
-		else if(sub.Seconds == 0)
+		else if(elapsed.Seconds == 0)
 		{
-			go.GetComponent<UILabel>().text = "5";
+			goSeconds.GetComponent<UILabel>().text = "5";
 		}
-		else if(sub.Seconds == 1)
+		else if(elapsed.Seconds == 1)
 		{
-			go.GetComponent<UILabel>().text = "4";
+			goSeconds.GetComponent<UILabel>().text = "4";
 		}
-		else if(sub.Seconds == 2)
+		else if(elapsed.Seconds == 2)
 		{
-			go.GetComponent<UILabel>().text = "3";
+			goSeconds.GetComponent<UILabel>().text = "3";
 		}
-		else if(sub.Seconds == 3)
+		else if(elapsed.Seconds == 3)
 		{
-			go.GetComponent<UILabel>().text = "2";
+			goSeconds.GetComponent<UILabel>().text = "2";
 		}
-		else if(sub.Seconds == 4)
+		else if(elapsed.Seconds == 4)
 		{
-			go.GetComponent<UILabel>().text = "1";
+			goSeconds.GetComponent<UILabel>().text = "1";
 		}
 	}
 	
@@ -401,38 +400,38 @@ public class PlayerLogic : MonoBehaviour
         blood = 100;
 		bDied = false;
 		goDied.renderer.enabled = bDied;
-		go.GetComponent<UILabel>().text = string.Empty;
+		goSeconds.GetComponent<UILabel>().text = string.Empty;
 	}
     
 	public void RandomPosition()
 	{
-		int rdInt = 1;
+		int spawnIndex;
 		if(Game.mInstance != null && Game.mInstance.gameMode == Game.Mode.LocalOnline)
 		{
-			rdInt = UnityEngine.Random.Range (1,5);
+			spawnIndex = UnityEngine.Random.Range (1,5);
 			if(CNRMultiplayerManager.mInstance.myPlayerInfo.mTeam == TeamType.Cop)
 			{
-				transform.position = GameObject.Find("Spawn_1_" + rdInt).transform.position;
+				transform.position = GameObject.Find("Spawn_1_" + spawnIndex).transform.position;
 			}
 			else
 			{
-				transform.position = GameObject.Find("Spawn_2_" + rdInt).transform.position;
+				transform.position = GameObject.Find("Spawn_2_" + spawnIndex).transform.position;
 			}
 		}
 		else if(Game.mInstance != null && Game.mInstance.gameMode == Game.Mode.Team)
 		{
-			rdInt = UnityEngine.Random.Range (1,3);
-			if(GameObject.Find ("Spawn_" + rdInt)!=null)
+			spawnIndex = UnityEngine.Random.Range (1,3);
+			if(GameObject.Find ("Spawn_" + spawnIndex)!=null)
 			{
-	            transform.position = GameObject.Find ("Spawn_" + rdInt).transform.position;
+	            transform.position = GameObject.Find ("Spawn_" + spawnIndex).transform.position;
 			}
 		}
 		else
 		{
-			rdInt = UnityEngine.Random.Range (1,6);
-			if(GameObject.Find ("Spawn_" + rdInt)!=null)
+			spawnIndex = UnityEngine.Random.Range (1,6);
+			if(GameObject.Find ("Spawn_" + spawnIndex)!=null)
 			{
-	            transform.position = GameObject.Find ("Spawn_" + rdInt).transform.position;
+	            transform.position = GameObject.Find ("Spawn_" + spawnIndex).transform.position;
 			}
 		}
 	}
@@ -488,8 +487,7 @@ public class PlayerLogic : MonoBehaviour
 			return;
 		}
 		
-		bool inOneTeam = CNRMultiplayerManager.mInstance.CheckIfInOneTeam(callPlayerName);
-		if(inOneTeam)
+		if(CNRMultiplayerManager.mInstance.CheckIfInOneTeam(callPlayerName))
 		{
 			return;
 		}
@@ -663,11 +661,11 @@ public class PlayerLogic : MonoBehaviour
 		GameObject.Find("PlayerBlood").GetComponent<GUITexture>().enabled = false;
 	}
     
-    public void addKilledNum(int i)
+    public void addKilledNum(int reward)
     {
         killedNum++;
-		GrowthManagerKit.AddCharacterExp(i);
-	    GrowthManagerKit.AddCoins(i);
+		GrowthManagerKit.AddCharacterExp(reward);
+	    GrowthManagerKit.AddCoins(reward);
     }
 	
 	public void OnGameOver()
