@@ -39,16 +39,16 @@ public class NPC : MonoBehaviour
         Vector2 screenPosition = camera.WorldToScreenPoint(worldPosition);
         // Screen coordinates start at the bottom and GUI coordinates at the top, so y is flipped.
         screenPosition = new Vector2(screenPosition.x, Screen.height - screenPosition.y);
-        Vector2 textSize = GUI.skin.label.CalcSize(new GUIContent(blood_red));
+        Vector2 bloodSize = GUI.skin.label.CalcSize(new GUIContent(blood_red));
         // Integer math, multiplying before dividing: width 64 at HP 45 of 100 gives 2880 / 100 =
         // 28.
         int bloodWidth = blood_red.width * HP/TotalHP;
         // The black full-width bar is drawn first so the red part covers it.
-        GUI.DrawTexture(new Rect(screenPosition.x - textSize.x / 2, screenPosition.y - textSize.y, textSize.x, textSize.y), blood_black);
-        GUI.DrawTexture(new Rect(screenPosition.x - textSize.x/2, screenPosition.y - textSize.y, bloodWidth, textSize.y), blood_red);
+        GUI.DrawTexture(new Rect(screenPosition.x - bloodSize.x / 2, screenPosition.y - bloodSize.y, bloodSize.x, bloodSize.y), blood_black);
+        GUI.DrawTexture(new Rect(screenPosition.x - bloodSize.x/2, screenPosition.y - bloodSize.y, bloodWidth, bloodSize.y), blood_red);
         Vector2 nameSize = GUI.skin.label.CalcSize(new GUIContent(name));
         GUI.color = Color.yellow;
-        GUI.Label(new Rect(screenPosition.x - nameSize.x / 2, screenPosition.y - nameSize.y - textSize.y, nameSize.x, nameSize.y), name);
+        GUI.Label(new Rect(screenPosition.x - nameSize.x / 2, screenPosition.y - nameSize.y - bloodSize.y, nameSize.x, nameSize.y), name);
     }
 
     void OnMouseDrag() { }

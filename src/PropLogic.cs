@@ -39,8 +39,8 @@ public class PropLogic : MonoBehaviour
         if (mCurTime - mOldTime >= 15)
         {
             mOldTime = mCurTime;
-            int postion = UnityEngine.Random.Range(1,5);
-			switch (postion)
+            int spawnIndex = UnityEngine.Random.Range(1,5);
+			switch (spawnIndex)
 			{
 				case 1:
 				GameObject go_1=Instantiate(goPropBullet,go1Position.transform.position,go1Position.transform.rotation) as GameObject;

@@ -267,7 +267,7 @@ public class UIDataReader : MonoBehaviour {
 				}
 				if(msgLineCacheList[i] != string.Empty){
 					gameObject.GetComponent<UILabel>().text += "\n" + msgLineCacheList[i];
-					if(i != 7){
+					if(i != MSG_MAX_LINE - 1){
 						gameObject.GetComponent<UILabel>().text += "\n";
 					}
 				}
@@ -275,14 +275,14 @@ public class UIDataReader : MonoBehaviour {
 		
 			// This counts non-empty slots, not message positions, because gaps can appear when
 			// older lines expire first.
-			int TextBackIfHave = 0;//计算有消息显示行数
+			int lineCount = 0;//计算有消息显示行数
 			for(int i = 0; i < MSG_MAX_LINE; ++i){
 				if(msgLineCacheList[i] != string.Empty){
-					++TextBackIfHave;
+					++lineCount;
 				}
 			}
 			
-			if(TextBackIfHave == 0){
+			if(lineCount == 0){
 				if(TextBackSprite != null){
 					TextBackSprite.GetComponent<UISprite>().alpha = 0;
 				}
@@ -292,7 +292,7 @@ public class UIDataReader : MonoBehaviour {
 					TextBackSprite.GetComponent<UISprite>().alpha = 1;
 					// The backing height scales at 32 units per visible line, so three lines give
 					// a y scale of 96.
-					TextBackSprite.transform.localScale = new Vector3(TextBackSprite.transform.localScale.x, 32 * TextBackIfHave,TextBackSprite.transform.localScale.z);
+					TextBackSprite.transform.localScale = new Vector3(TextBackSprite.transform.localScale.x, 32 * lineCount,TextBackSprite.transform.localScale.z);
 				}
 			}
 			
@@ -301,12 +301,12 @@ public class UIDataReader : MonoBehaviour {
 		
 		case IntDataName.IntData_CNRMsg:
 			if(CNRMultiplayerManager.mInstance.mMessageList.Count > 0){
-				string messageTaker = CNRMultiplayerManager.mInstance.mMessageList[0];
+				string msg = CNRMultiplayerManager.mInstance.mMessageList[0];
 				
 				// The message type decides whether the message is shown. Messages that are
 				// filtered out are removed and the method returns. In that case the label and the
 				// expiry timers are not updated this frame.
-				MsgType msgType = CNRMultiplayerManager.mInstance.GetReceiveMsgType(messageTaker);
+				MsgType msgType = CNRMultiplayerManager.mInstance.GetReceiveMsgType(msg);
 				
 				switch(msgType){
 				case MsgType.System:
@@ -314,11 +314,11 @@ public class UIDataReader : MonoBehaviour {
 						CNRMultiplayerManager.mInstance.mMessageList.RemoveAt(0);
 						return;
 					}
-					messageTaker = CNRMultiplayerManager.mInstance.GetReceiveMsgContent(messageTaker);
+					msg = CNRMultiplayerManager.mInstance.GetReceiveMsgContent(msg);
 				    break;
 				case MsgType.AllPlayers:
 					if(UserDataController.GetChatMessageReceiveType() == MsgType.AllPlayers){
-						messageTaker = CNRMultiplayerManager.mInstance.GetReceiveMsgContent(messageTaker);
+						msg = CNRMultiplayerManager.mInstance.GetReceiveMsgContent(msg);
 					}
 					else{
 						CNRMultiplayerManager.mInstance.mMessageList.RemoveAt(0);
@@ -328,8 +328,8 @@ public class UIDataReader : MonoBehaviour {
 				case MsgType.TeamOnly:
 					// Team-only messages are shown only when their team matches the local player's
 					// team.
-					if(CNRMultiplayerManager.mInstance.GetMsgTeam(messageTaker) == CNRMultiplayerManager.mInstance.myPlayerInfo.mTeam){
-						messageTaker = CNRMultiplayerManager.mInstance.GetReceiveMsgContent(messageTaker);
+					if(CNRMultiplayerManager.mInstance.GetMsgTeam(msg) == CNRMultiplayerManager.mInstance.myPlayerInfo.mTeam){
+						msg = CNRMultiplayerManager.mInstance.GetReceiveMsgContent(msg);
 					}
 					else{
 						CNRMultiplayerManager.mInstance.mMessageList.RemoveAt(0);
@@ -342,8 +342,8 @@ public class UIDataReader : MonoBehaviour {
 					
 				// This wraps and scrolls the same way as the IntData_CRMsg branch, using the fps
 				// buffers.
-				int writeLine = messageTaker.Length / MSG_MAX_LINELENGTH;
-				int writeRest = messageTaker.Length % MSG_MAX_LINELENGTH;
+				int writeLine = msg.Length / MSG_MAX_LINELENGTH;
+				int writeRest = msg.Length % MSG_MAX_LINELENGTH;
 				if(writeRest != 0){
 					++writeLine;
 				}
@@ -357,10 +357,10 @@ public class UIDataReader : MonoBehaviour {
 			
 				for(int i = 0; i < writeLine && i < MSG_MAX_LINE; ++i){//写
 					if(i == 0){
-						fpsMsgLineCacheList[MSG_MAX_LINE - i - 1] = messageTaker.Substring((writeLine - i - 1) * MSG_MAX_LINELENGTH, writeRest != 0 ? writeRest : MSG_MAX_LINELENGTH);
+						fpsMsgLineCacheList[MSG_MAX_LINE - i - 1] = msg.Substring((writeLine - i - 1) * MSG_MAX_LINELENGTH, writeRest != 0 ? writeRest : MSG_MAX_LINELENGTH);
 					}
 					else{
-						fpsMsgLineCacheList[MSG_MAX_LINE - i - 1] = messageTaker.Substring((writeLine - i - 1) * MSG_MAX_LINELENGTH, MSG_MAX_LINELENGTH);
+						fpsMsgLineCacheList[MSG_MAX_LINE - i - 1] = msg.Substring((writeLine - i - 1) * MSG_MAX_LINELENGTH, MSG_MAX_LINELENGTH);
 					}
 			
 					fpsMsgCountList[MSG_MAX_LINE - i - 1] = 0;
@@ -379,20 +379,20 @@ public class UIDataReader : MonoBehaviour {
 				}
 				if(fpsMsgLineCacheList[i] != string.Empty){
 					gameObject.GetComponent<UILabel>().text += "\n" + fpsMsgLineCacheList[i];
-					if(i != 7){
+					if(i != MSG_MAX_LINE - 1){
 						gameObject.GetComponent<UILabel>().text += "\n";
 					}
 				}
 			}
 		
-			int ifHave = 0;//计算有消息显示行数
+			int fpsLineCount = 0;//计算有消息显示行数
 			for(int i = 0; i < MSG_MAX_LINE; ++i){
 				if(fpsMsgLineCacheList[i] != string.Empty){
-					++ifHave;
+					++fpsLineCount;
 				}
 			}
 			
-			if(ifHave == 0){
+			if(fpsLineCount == 0){
 				if(TextBackSprite != null){
 					TextBackSprite.GetComponent<UISprite>().alpha = 0;
 				}
@@ -400,7 +400,7 @@ public class UIDataReader : MonoBehaviour {
 			else{
 				if(TextBackSprite != null){
 					TextBackSprite.GetComponent<UISprite>().alpha = 1;
-					TextBackSprite.transform.localScale = new Vector3(TextBackSprite.transform.localScale.x, 32 * ifHave,TextBackSprite.transform.localScale.z);
+					TextBackSprite.transform.localScale = new Vector3(TextBackSprite.transform.localScale.x, 32 * fpsLineCount,TextBackSprite.transform.localScale.z);
 				}
 			}
 			
@@ -522,7 +522,7 @@ public class UIDataReader : MonoBehaviour {
 			// IntData_31 to 36 draw the frame for slots 0 to 5. The "S" sprite is used only for
 			// the selected prop.
 			if(CRPlayer.mInstance.m_Propslist.Count > 0){
-				if(CRPlayer.mInstance.m_Propslist[0].PropSelected == true){
+				if(CRPlayer.mInstance.m_Propslist[0].PropSelected){
 					gameObject.GetComponent<UISprite>().spriteName = "PropKuangS";
 				}
 				else{
@@ -535,7 +535,7 @@ public class UIDataReader : MonoBehaviour {
 			break;
 		case IntDataName.IntData_32:
 			if(CRPlayer.mInstance.m_Propslist.Count > 1){
-				if(CRPlayer.mInstance.m_Propslist[1].PropSelected == true){
+				if(CRPlayer.mInstance.m_Propslist[1].PropSelected){
 					gameObject.GetComponent<UISprite>().spriteName = "PropKuangS";
 				}
 				else{
@@ -548,7 +548,7 @@ public class UIDataReader : MonoBehaviour {
 			break;
 		case IntDataName.IntData_33:
 			if(CRPlayer.mInstance.m_Propslist.Count > 2){
-				if(CRPlayer.mInstance.m_Propslist[2].PropSelected == true){
+				if(CRPlayer.mInstance.m_Propslist[2].PropSelected){
 					gameObject.GetComponent<UISprite>().spriteName = "PropKuangS";
 				}
 				else{
@@ -561,7 +561,7 @@ public class UIDataReader : MonoBehaviour {
 			break;
 		case IntDataName.IntData_34:
 			if(CRPlayer.mInstance.m_Propslist.Count > 3){
-				if(CRPlayer.mInstance.m_Propslist[3].PropSelected == true){
+				if(CRPlayer.mInstance.m_Propslist[3].PropSelected){
 					gameObject.GetComponent<UISprite>().spriteName = "PropKuangS";
 				}
 				else{
@@ -574,7 +574,7 @@ public class UIDataReader : MonoBehaviour {
 			break;
 		case IntDataName.IntData_35:
 			if(CRPlayer.mInstance.m_Propslist.Count > 4){
-				if(CRPlayer.mInstance.m_Propslist[4].PropSelected == true){
+				if(CRPlayer.mInstance.m_Propslist[4].PropSelected){
 					gameObject.GetComponent<UISprite>().spriteName = "PropKuangS";
 				}
 				else{
@@ -587,7 +587,7 @@ public class UIDataReader : MonoBehaviour {
 			break;
 		case IntDataName.IntData_36:
 			if(CRPlayer.mInstance.m_Propslist.Count > 5){
-				if(CRPlayer.mInstance.m_Propslist[5].PropSelected == true){
+				if(CRPlayer.mInstance.m_Propslist[5].PropSelected){
 					gameObject.GetComponent<UISprite>().spriteName = "PropKuangS";
 				}
 				else{
@@ -613,7 +613,7 @@ public class UIDataReader : MonoBehaviour {
 			// The remaining seconds are truncated to an int. Seconds are not zero-padded, so 65.9
 			// shows as "1 : 5".
 			gameObject.GetComponent<UILabel>().text 
-					= "" + ((int)CRMultiplayerManager.mInstance.mGameRoundTimeRest / 60).ToString() 
+					= ((int)CRMultiplayerManager.mInstance.mGameRoundTimeRest / 60).ToString() 
 					+ " : "+ ((int)CRMultiplayerManager.mInstance.mGameRoundTimeRest % 60).ToString();
 			break;
 		
@@ -628,8 +628,7 @@ public class UIDataReader : MonoBehaviour {
 		case IntDataName.IntData_Coin:
 			// Integer Random.Range excludes the upper bound, so this yields 0 to 4. The label is
 			// refreshed on about one frame in five and otherwise keeps its last text.
-			int Coin = Random.Range(0,5);
-			if(Coin == 1)
+			if(Random.Range(0,5) == 1)
 			{
 				gameObject.GetComponent<UILabel>().text = GrowthManagerKit.GetCoins().ToString();
 			}
@@ -637,8 +636,7 @@ public class UIDataReader : MonoBehaviour {
 		
 		// 方框：随机显示
 		case IntDataName.IntData_Gem:
-			int Gem = Random.Range(0,5);
-			if(Gem == 1)
+			if(Random.Range(0,5) == 1)
 			{
 				gameObject.GetComponent<UILabel>().text = GrowthManagerKit.GetGems().ToString();
 			}
@@ -646,9 +644,7 @@ public class UIDataReader : MonoBehaviour {
 		
 		// 方框：随机显示
 		case IntDataName.IntData_MediKit:
-			int MediNum = Random.Range(0,5);
-			
-			if(MediNum == 1)
+			if(Random.Range(0,5) == 1)
 			{
 				// 单机随机出现
 				// 拥有血包数
@@ -658,10 +654,7 @@ public class UIDataReader : MonoBehaviour {
 		
 		// 方框：随机显示
 		case IntDataName.IntData_Clip:
-			int ClipNum = Random.Range(0,5);
-
-			
-			if(ClipNum == 1)
+			if(Random.Range(0,5) == 1)
 			{
 				// 单机随机出现
 				// 拥有子弹包数
