@@ -27,7 +27,7 @@ public class UIMainMenuBtnEvent : MonoBehaviour
     /// Nil is the default, so a button left untagged in the inspector falls to the default case and
     /// does nothing.
     /// </summary>
-    public UIMainMenuBtnEvent.ButtonName buttonName = UIMainMenuBtnEvent.ButtonName.Nil;
+    public ButtonName buttonName = ButtonName.Nil;
 
     /// <summary>
     /// Called by the UI system on click; each tag forwards to MainMenuDirector.mInstance, which
@@ -40,31 +40,31 @@ public class UIMainMenuBtnEvent : MonoBehaviour
         if (!enabled) return;
         switch (buttonName)
         {
-            case UIMainMenuBtnEvent.ButtonName.GetGift:
+            case ButtonName.GetGift:
                 MainMenuDirector.mInstance.GetGiftPackBtnPressed();
                 break;
-            case UIMainMenuBtnEvent.ButtonName.CloseGetGiftPanel:
+            case ButtonName.CloseGetGiftPanel:
                 MainMenuDirector.mInstance.CloseGiftPackPanelBtnPressed();
                 break;
-            case UIMainMenuBtnEvent.ButtonName.Lottery:
+            case ButtonName.Lottery:
                 MainMenuDirector.mInstance.LotteryBtnPressed();
                 break;
-            case UIMainMenuBtnEvent.ButtonName.StartToLottery:
+            case ButtonName.StartToLottery:
                 MainMenuDirector.mInstance.StartToLotteryBtnPressed();
                 break;
-            case UIMainMenuBtnEvent.ButtonName.CloseLotteryPanel:
+            case ButtonName.CloseLotteryPanel:
                 MainMenuDirector.mInstance.CloseLotteryPanelBtnPressed();
                 break;
-			case UIMainMenuBtnEvent.ButtonName.Facebook:
+			case ButtonName.Facebook:
 				MainMenuDirector.mInstance.GenFacebookEvent(); 
 				break;
-			case UIMainMenuBtnEvent.ButtonName.Twitter:
+			case ButtonName.Twitter:
 				MainMenuDirector.mInstance.GenTwitterEvent();
 				break;
-            case UIMainMenuBtnEvent.ButtonName.OpenSlotRulePanel:
+            case ButtonName.OpenSlotRulePanel:
                 MainMenuDirector.mInstance.OpenSlotRulePanelBtnPressed();
                 break;
-            case UIMainMenuBtnEvent.ButtonName.CloseSlotRulePanel:
+            case ButtonName.CloseSlotRulePanel:
                 MainMenuDirector.mInstance.CloseSlotRulePanelBtnPressed();
                 break;
             default:

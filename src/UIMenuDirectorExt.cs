@@ -272,7 +272,7 @@ public class UIMenuDirectorExt : MonoBehaviour {
     {
         // Acts as a toggle on the flag. When isChat is true the chat panel is closed, otherwise it
         // is opened.
-        if (UIMenuDirector.mInstance.isChat == true)
+        if (UIMenuDirector.mInstance.isChat)
         {
             UIMenuDirector.mInstance.PushPanel(UIMenuDirector.PanelTag.ChatPanel);
         }

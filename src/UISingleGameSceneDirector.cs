@@ -403,17 +403,17 @@ public class UISingleGameSceneDirector : MonoBehaviour {
 		ShowGameOverPanel(false);
 	}
 	/// <summary>
-	/// bTemp true shows the victory title and false the game-over title; the four result labels
+	/// isVictory true shows the victory title and false the game-over title; the four result labels
 	/// come from the respawn control in both cases.
 	/// </summary>
-	public void ShowGameOverPanel(bool bTemp)
+	public void ShowGameOverPanel(bool isVictory)
 	{
 		Debug.Log("ShowGameOverPanel");
 		diedPanel.SetActive(false);
 		
 		gameOverPanel.SetActive(true);
 		
-		if(bTemp)
+		if(isVictory)
 		{
 			gameOverTitleLabel.text = "Victory!";
 		}

@@ -4,7 +4,7 @@ using Xunit;
 using B = UISingleGameSceneBtnEvent.ButtonName;
 using M = UISinglePlayerBtnEvent.ButtonName;
 
-/// <summary>The single-player chapter scene (issue 7) and the single-player menu.</summary>
+/// <summary>The single-player chapter scene and the single-player menu.</summary>
 public class SinglePlayerTests : SceneTest
 {
     UISingleGameSceneDirector d;
