@@ -155,15 +155,9 @@ public class UIModDirector : MonoBehaviour {
 			
 		}
 
-		// Only the maximum for the current mode is read here; the bar methods read theirs again
-		// each frame, so a mode set after Start still has its maximum.
+		// The bar methods read their mode's maximum each frame, so a mode set after Start still has
+		// its maximum.
 		if(CNRMultiplayerManager.mInstance!=null){
-			if(CNRMultiplayerManager.mInstance.myModeInfo.mCurMode == GrowthGameModeTag.tStronghold){
-				resourceTotalNum	= CNRMultiplayerManager.mInstance.myModeInfo.mStrongholdInfo.MAX_RESOURCES;
-			}else if(CNRMultiplayerManager.mInstance.myModeInfo.mCurMode == GrowthGameModeTag.tKillingCompetition){
-				killTotalNum		= CNRMultiplayerManager.mInstance.myModeInfo.mKillingCompetitionInfo.MAXKilling;
-			}
-			
 			if(CNRMultiplayerManager.mInstance.myPlayerInfo.mTeam == TeamType.Cop){
 				if(playerHeadSprite != null){
 					playerHeadSprite.GetComponent<UISprite>().spriteName	= "player2";
