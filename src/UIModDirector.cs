@@ -155,8 +155,6 @@ public class UIModDirector : MonoBehaviour {
 			
 		}
 
-		// The bar methods read their mode's maximum each frame, so a mode set after Start still has
-		// its maximum.
 		if(CNRMultiplayerManager.mInstance!=null){
 			if(CNRMultiplayerManager.mInstance.myPlayerInfo.mTeam == TeamType.Cop){
 				if(playerHeadSprite != null){
