@@ -11,7 +11,7 @@ public class NGUI : MonoBehaviour
 
     GameObject goBullets;
 
-    private UISprite goGunName;
+    private UISprite gunSprite;
 
     /// <summary>
     /// The default matches the sprite Start assigns first, so an empty or unrecognised equipped
@@ -46,8 +46,8 @@ public class NGUI : MonoBehaviour
         }
         if (GameObject.Find("SwitchButtonBackground") != null)
         {
-            goGunName = GameObject.Find("SwitchButtonBackground").GetComponent<UISprite>();
-            goGunName.spriteName = "Deagle";
+            gunSprite = GameObject.Find("SwitchButtonBackground").GetComponent<UISprite>();
+            gunSprite.spriteName = "Deagle";
         }
 
         // On FreeRun7 and FreeRun7_1 the equipped list is ignored and only a knife is offered.
@@ -64,127 +64,127 @@ public class NGUI : MonoBehaviour
                 switch (names[0])
                 {
                     case "DesertEagle":
-                        goGunName.spriteName = "Deagle";
+                        gunSprite.spriteName = "Deagle";
                         curWeapon = "Deagle";
                         break;
                     case "M67":
-                        goGunName.spriteName = "M67";
+                        gunSprite.spriteName = "M67";
                         curWeapon = "M67";
                         break;
                     case "M4":
-                        goGunName.spriteName = "M79";
+                        gunSprite.spriteName = "M79";
                         curWeapon = "STW-25";
                         break;
                     case "M87T":
-                        goGunName.spriteName = "M87T";
+                        gunSprite.spriteName = "M87T";
                         curWeapon = "M87T";
                         break;
                     case "AK47":
-                        goGunName.spriteName = "MP5KA4";
+                        gunSprite.spriteName = "MP5KA4";
                         curWeapon = "MP5KA4";
                         break;
                     case "RPG":
-                        goGunName.spriteName = "RPG";
+                        gunSprite.spriteName = "RPG";
                         curWeapon = "RPG";
                         break;
                     case "BallisticKnife":
-                        goGunName.spriteName = "BallisticKnife";
+                        gunSprite.spriteName = "BallisticKnife";
                         curWeapon = "BallisticKnife";
                         break;
                     case "AWP":
-                        goGunName.spriteName = "AWP";
+                        gunSprite.spriteName = "AWP";
                         curWeapon = "Blaser R93";
                         break;
                     case "G36K":
-                        goGunName.spriteName = "G36K";
+                        gunSprite.spriteName = "G36K";
                         curWeapon = "G36K";
                         break;
                     case "GLOCK21":
-                        goGunName.spriteName = "GLOCK21";
+                        gunSprite.spriteName = "GLOCK21";
                         curWeapon = "GLOCK21";
                         break;
                     case "MP5KA5":
-                        goGunName.spriteName = "MP5KA5";
+                        gunSprite.spriteName = "MP5KA5";
                         curWeapon = "MP5KA5";
                         break;
                     case "UZI":
-                        goGunName.spriteName = "UZI";
+                        gunSprite.spriteName = "UZI";
                         curWeapon = "UZI";
                         break;
                     case "MilkBomb":
-                        goGunName.spriteName = "MilkBomb";
+                        gunSprite.spriteName = "MilkBomb";
                         curWeapon = "MilkBomb";
                         break;
                     case "M249":
-                        goGunName.spriteName = "M249";
+                        gunSprite.spriteName = "M249";
                         curWeapon = "M249";
                         break;
                     case "CandyRifle":
-                        goGunName.spriteName = "CandyRifle";
+                        gunSprite.spriteName = "CandyRifle";
                         curWeapon = "CandyRifle";
                         break;
                     case "ChristmasSniper":
-                        goGunName.spriteName = "ChristmasSniper";
+                        gunSprite.spriteName = "ChristmasSniper";
                         curWeapon = "ChristmasSniper";
                         break;
                     case "GingerbreadBomb":
-                        goGunName.spriteName = "GingerbreadBomb";
+                        gunSprite.spriteName = "GingerbreadBomb";
                         curWeapon = "GingerbreadBomb";
                         break;
                     case "GingerbreadKnife":
-                        goGunName.spriteName = "GingerbreadKnife";
+                        gunSprite.spriteName = "GingerbreadKnife";
                         curWeapon = "GingerbreadKnife";
                         break;
                     case "SantaGun":
-                        goGunName.spriteName = "SantaGun";
+                        gunSprite.spriteName = "SantaGun";
                         curWeapon = "SantaGun";
                         break;
                     case "AUG":
-                        goGunName.spriteName = "AUG";
+                        gunSprite.spriteName = "AUG";
                         curWeapon = "AUG";
                         break;
                     case "M3":
-                        goGunName.spriteName = "M3";
+                        gunSprite.spriteName = "M3";
                         curWeapon = "M3";
                         break;
                     case "M134":
-                        goGunName.spriteName = "M134";
+                        gunSprite.spriteName = "M134";
                         curWeapon = "M134";
                         break;
                     case "G36K1":
-                        goGunName.spriteName = "G36K1";
+                        gunSprite.spriteName = "G36K1";
                         curWeapon = "G36K1";
                         break;
                     case "RAZER":
-                        goGunName.spriteName = "RAZER";
+                        gunSprite.spriteName = "RAZER";
                         curWeapon = "RAZER";
                         break;
                     case "FRF2":
-                        goGunName.spriteName = "FRF2";
+                        gunSprite.spriteName = "FRF2";
                         curWeapon = "FRF2";
                         break;
                     case "M1Carbine":
-                        goGunName.spriteName = "M1Carbine";
+                        gunSprite.spriteName = "M1Carbine";
                         curWeapon = "M1Carbine";
                         break;
                     case "MiniCannon":
-                        goGunName.spriteName = "MiniCannon";
+                        gunSprite.spriteName = "MiniCannon";
                         curWeapon = "MiniCannon";
                         break;
                     case "TeslaP1":
-                        goGunName.spriteName = "TeslaP1";
+                        gunSprite.spriteName = "TeslaP1";
                         curWeapon = "TeslaP1";
                         break;
                     case "Predator":
-                        goGunName.spriteName = "Predator";
+                        gunSprite.spriteName = "Predator";
                         curWeapon = "Predator";
                         break;
                     case "Blink":
-                        goGunName.spriteName = "Blink";
+                        gunSprite.spriteName = "Blink";
                         curWeapon = "Blink";
                         break;
                     case "Assault":
-                        goGunName.spriteName = "Assault";
+                        gunSprite.spriteName = "Assault";
                         curWeapon = "Assault";
                         break;
                 }
@@ -194,12 +194,12 @@ public class NGUI : MonoBehaviour
             // reads as 0 and falls back to BallisticKnife.
             if (PlayerPrefs.GetInt("GingerbreadKnife", 0) >= 1)
             {
-                goGunName.spriteName = "GingerbreadKnife";
+                gunSprite.spriteName = "GingerbreadKnife";
                 curWeapon = "GingerbreadKnife";
             }
             else
             {
-                goGunName.spriteName = "BallisticKnife";
+                gunSprite.spriteName = "BallisticKnife";
                 curWeapon = "BallisticKnife";
             }
         }
@@ -260,99 +260,99 @@ public class NGUI : MonoBehaviour
         switch (strGunName)
         {
             case "Deagle":
-                goGunName.spriteName = "Deagle";
+                gunSprite.spriteName = "Deagle";
                 break;
             case "M67":
-                goGunName.spriteName = "M67";
+                gunSprite.spriteName = "M67";
                 break;
             // Sprite names differ for two weapons: "STW-25" uses "M79" and "Blaser R93" uses
             // "AWP".
             case "STW-25":
-                goGunName.spriteName = "M79";
+                gunSprite.spriteName = "M79";
                 break;
             case "M87T":
-                goGunName.spriteName = "M87T";
+                gunSprite.spriteName = "M87T";
                 break;
             case "MP5KA4":
-                goGunName.spriteName = "MP5KA4";
+                gunSprite.spriteName = "MP5KA4";
                 break;
             case "RPG":
-                goGunName.spriteName = "RPG";
+                gunSprite.spriteName = "RPG";
                 break;
             case "BallisticKnife":
-                goGunName.spriteName = "BallisticKnife";
+                gunSprite.spriteName = "BallisticKnife";
                 break;
             case "Blaser R93":
-                goGunName.spriteName = "AWP";
+                gunSprite.spriteName = "AWP";
                 break;
             case "G36K":
-                goGunName.spriteName = "G36K";
+                gunSprite.spriteName = "G36K";
                 break;
             case "GLOCK21":
-                goGunName.spriteName = "GLOCK21";
+                gunSprite.spriteName = "GLOCK21";
                 break;
             case "MP5KA5":
-                goGunName.spriteName = "MP5KA5";
+                gunSprite.spriteName = "MP5KA5";
                 break;
             case "UZI":
-                goGunName.spriteName = "UZI";
+                gunSprite.spriteName = "UZI";
                 break;
             case "MilkBomb":
-                goGunName.spriteName = "MilkBomb";
+                gunSprite.spriteName = "MilkBomb";
                 break;
             case "M249":
-                goGunName.spriteName = "M249";
+                gunSprite.spriteName = "M249";
                 break;
             case "CandyRifle":
-                goGunName.spriteName = "CandyRifle";
+                gunSprite.spriteName = "CandyRifle";
                 break;
             case "ChristmasSniper":
-                goGunName.spriteName = "ChristmasSniper";
+                gunSprite.spriteName = "ChristmasSniper";
                 break;
             case "GingerbreadBomb":
-                goGunName.spriteName = "GingerbreadBomb";
+                gunSprite.spriteName = "GingerbreadBomb";
                 break;
             case "GingerbreadKnife":
-                goGunName.spriteName = "GingerbreadKnife";
+                gunSprite.spriteName = "GingerbreadKnife";
                 break;
             case "SantaGun":
-                goGunName.spriteName = "SantaGun";
+                gunSprite.spriteName = "SantaGun";
                 break;
             case "AUG":
-                goGunName.spriteName = "AUG";
+                gunSprite.spriteName = "AUG";
                 break;
             case "M3":
-                goGunName.spriteName = "M3";
+                gunSprite.spriteName = "M3";
                 break;
             case "M134":
-                goGunName.spriteName = "M134";
+                gunSprite.spriteName = "M134";
                 break;
             case "G36K1":
-                goGunName.spriteName = "G36K1";
+                gunSprite.spriteName = "G36K1";
                 break;
             case "RAZER":
-                goGunName.spriteName = "RAZER";
+                gunSprite.spriteName = "RAZER";
                 break;
             case "FRF2":
-                goGunName.spriteName = "FRF2";
+                gunSprite.spriteName = "FRF2";
                 break;
             case "M1Carbine":
-                goGunName.spriteName = "M1Carbine";
+                gunSprite.spriteName = "M1Carbine";
                 break;
             case "MiniCannon":
-                goGunName.spriteName = "MiniCannon";
+                gunSprite.spriteName = "MiniCannon";
                 break;
             case "TeslaP1":
-                goGunName.spriteName = "TeslaP1";
+                gunSprite.spriteName = "TeslaP1";
                 break;
             case "Predator":
-                goGunName.spriteName = "Predator";
+                gunSprite.spriteName = "Predator";
                 break;
             case "Blink":
-                goGunName.spriteName = "Blink";
+                gunSprite.spriteName = "Blink";
                 break;
             case "Assault":
-                goGunName.spriteName = "Assault";
+                gunSprite.spriteName = "Assault";
                 break;
             default:
             break;

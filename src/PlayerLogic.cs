@@ -571,14 +571,14 @@ public class PlayerLogic : MonoBehaviour
 		{
 			return;
 		}
-		string[] strs = param.Split('@');
+		string[] killInfoArr = param.Split('@');
 		int damage;
-		if(strs.Length < 2 || !int.TryParse(strs[1], out damage))
+		if(killInfoArr.Length < 2 || !int.TryParse(killInfoArr[1], out damage))
 		{
 			return;
 		}
 		
-		CNRMultiplayerManager.mInstance.BroadcastKillEventMessageOnlineAdapt(strs[0]);
+		CNRMultiplayerManager.mInstance.BroadcastKillEventMessageOnlineAdapt(killInfoArr[0]);
 		
 		killedNum++;
         CNRMultiplayerManager.mInstance.SendKillingCompetitionGetMessage();

@@ -21,14 +21,14 @@ public class UIModDirector : MonoBehaviour {
 	private int copResourceNum;
 	private int robberResourceNum;
 	private int resourceTotalNum;
-	private float copResFillAmount;
-	private float robberResFillAmount;
+	private float copResPercent;
+	private float robberResPercent;
 
 	private int copKillNum;
 	private int robberKillNum;
 	private int killTotalNum;
-	private float copKillFillAmount;
-	private float robberKillFillAmount;
+	private float copKillPercent;
+	private float robberKillPercent;
 
 	// Use this for initialization
 	void Start () {
@@ -175,11 +175,11 @@ public class UIModDirector : MonoBehaviour {
 		
 		// Integer division makes the fill snap to whole percents: 37 of 150 gives 3700/150 = 24,
 		// shown as 0.24. A zero maximum throws DivideByZeroException.
-		copResFillAmount	= (copResourceNum*100)/resourceTotalNum;
-		robberResFillAmount	= (robberResourceNum*100)/resourceTotalNum;
+		copResPercent	= (copResourceNum*100)/resourceTotalNum;
+		robberResPercent	= (robberResourceNum*100)/resourceTotalNum;
 
-		copResSprite.GetComponent<UISprite>().fillAmount	= copResFillAmount/100.0f;
-		robberResSprite.GetComponent<UISprite>().fillAmount	= robberResFillAmount/100.0f;
+		copResSprite.GetComponent<UISprite>().fillAmount	= copResPercent/100.0f;
+		robberResSprite.GetComponent<UISprite>().fillAmount	= robberResPercent/100.0f;
 		
 		robberResourceLabel.GetComponent<UILabel>().text	= robberResourceNum.ToString();
 		copResourceLabel.GetComponent<UILabel>().text		= copResourceNum.ToString();
@@ -227,11 +227,11 @@ public class UIModDirector : MonoBehaviour {
 		
 		// Same whole-percent truncation as the stronghold bar: 7 kills of 20 gives 700/20 = 35, so
 		// the fill is 0.35.
-		copKillFillAmount	= (copKillNum*100)/killTotalNum;
-		robberKillFillAmount= (robberKillNum*100)/killTotalNum;
+		copKillPercent	= (copKillNum*100)/killTotalNum;
+		robberKillPercent= (robberKillNum*100)/killTotalNum;
 		
-		copResSprite.GetComponent<UISprite>().fillAmount	= copKillFillAmount/100.0f;
-		robberResSprite.GetComponent<UISprite>().fillAmount	= robberKillFillAmount/100.0f;
+		copResSprite.GetComponent<UISprite>().fillAmount	= copKillPercent/100.0f;
+		robberResSprite.GetComponent<UISprite>().fillAmount	= robberKillPercent/100.0f;
 		
 		// Shown as "kills/maximum", e.g. "7/20", while the stronghold labels show the bare count.
 		robberResourceLabel.GetComponent<UILabel>().text	= robberKillNum.ToString() +"/"+ killTotalNum.ToString();
