@@ -289,9 +289,9 @@ public class UserDataController : MonoBehaviour {
             // Wait in seconds before the next gift, growing with the number already received:
             // count 0 → 300, 1 → 900, 2 → 1800, 3 → 3600, 4 → 5400, 5 or more → 7200.
             float result = 0f;
-            int tNum = PlayerPrefs.GetInt("ChristmasGiftGetCount", 0);
+            int tGiftCount = PlayerPrefs.GetInt("ChristmasGiftGetCount", 0);
 
-            switch(tNum)
+            switch(tGiftCount)
             {
                 case 0: result = 5f * 60; break;
                 case 1: result = 15f * 60; break;
@@ -341,24 +341,24 @@ public class UserDataController : MonoBehaviour {
 
         public static int GetRamdonCoinsForAutoGift()
         {
-            // Integer Range excludes its upper bound, hence the +1: tRanPro is 1..100. The bands
+            // Integer Range excludes its upper bound, hence the +1: tRoll is 1..100. The bands
             // are 100 (1%) → 20..30, 98..99 (2%) → 10..20, 81..97 (17%) → 5..10, and 1..80 (80%) →
             // 1..5.
-            int tRanPro = UnityEngine.Random.Range(1, 100 + 1);
+            int tRoll = UnityEngine.Random.Range(1, 100 + 1);
             int tInnerRoll;
 
             // Only the lower bound of each test decides, since the upper one repeats the band
             // above. Both ends of each inner range are inclusive, so neighbouring bands share 20,
             // 10 and 5.
-            if (tRanPro <= 100 && tRanPro > 99)
+            if (tRoll <= 100 && tRoll > 99)
             {
                 tInnerRoll = UnityEngine.Random.Range(20, 30 + 1);
             }
-            else if(tRanPro <= 99 && tRanPro > 97)
+            else if(tRoll <= 99 && tRoll > 97)
             {
                 tInnerRoll = UnityEngine.Random.Range(10, 20 + 1);
             }
-            else if (tRanPro <= 97 && tRanPro > 80)
+            else if (tRoll <= 97 && tRoll > 80)
             {
                 tInnerRoll = UnityEngine.Random.Range(5, 10 + 1);
             }
@@ -379,10 +379,10 @@ public class UserDataController : MonoBehaviour {
         public static AutoGiftInfo RecevieOneGift()
         {
             AutoGiftInfo t = new AutoGiftInfo();
-            int tNum = PlayerPrefs.GetInt("ChristmasGiftGetCount", 0);
-            int tRanPro = 0;
+            int tGiftCount = PlayerPrefs.GetInt("ChristmasGiftGetCount", 0);
+            int tRoll = 0;
 
-            switch (tNum)
+            switch (tGiftCount)
             {
                 // The very first gift is always a box.
                 case 0: 
@@ -393,8 +393,8 @@ public class UserDataController : MonoBehaviour {
 
                 case 1: 
                     // Counts 1 and 2: rolls 51..100 give a box, so 50%. Otherwise coins.
-                    tRanPro = UnityEngine.Random.Range(1, 100 + 1);
-                    if (tRanPro > 50)
+                    tRoll = UnityEngine.Random.Range(1, 100 + 1);
+                    if (tRoll > 50)
                     {
                         t.gType = AutoGiftType.GiftBox;
                         t.num = 1;
@@ -409,8 +409,8 @@ public class UserDataController : MonoBehaviour {
                     break;
 
                 case 2: 
-                    tRanPro = UnityEngine.Random.Range(1, 100 + 1);
-                    if (tRanPro > 50)
+                    tRoll = UnityEngine.Random.Range(1, 100 + 1);
+                    if (tRoll > 50)
                     {
                         t.gType = AutoGiftType.GiftBox;
                         t.num = 1;
@@ -425,9 +425,9 @@ public class UserDataController : MonoBehaviour {
                     break;
 
                 case 3: 
-                    tRanPro = UnityEngine.Random.Range(1, 100 + 1);
+                    tRoll = UnityEngine.Random.Range(1, 100 + 1);
                     // Count 3: a box only on 71..100, so 30%.
-                    if (tRanPro > 70)
+                    if (tRoll > 70)
                     {
                         t.gType = AutoGiftType.GiftBox;
                         t.num = 1;
@@ -442,9 +442,9 @@ public class UserDataController : MonoBehaviour {
                     break;
 
                 case 4: 
-                    tRanPro = UnityEngine.Random.Range(1, 100 + 1);
+                    tRoll = UnityEngine.Random.Range(1, 100 + 1);
                     // Count 4: a box only on 81..100, so 20%.
-                    if (tRanPro > 80)
+                    if (tRoll > 80)
                     {
                         t.gType = AutoGiftType.GiftBox;
                         t.num = 1;
@@ -460,10 +460,10 @@ public class UserDataController : MonoBehaviour {
 
                 default:
 
-                    tRanPro = UnityEngine.Random.Range(1, 100 + 1);
+                    tRoll = UnityEngine.Random.Range(1, 100 + 1);
                     // Count 5 onward, and any negative stored count: a box only on 91..100, so
                     // 10%.
-                    if (tRanPro > 90)
+                    if (tRoll > 90)
                     {
                         t.gType = AutoGiftType.GiftBox;
                         t.num = 1;
@@ -1449,7 +1449,7 @@ public class UserDataController : MonoBehaviour {
 
 //------------
 
-      public static void ProcessOneWeaponEquipTap(string tapedWeaponName)
+      public static void ProcessOneWeaponEquipTap(string tappedWeaponName)
       {
           // Reading the list first packs the slots to the front, so index i in tNameList is slot
           // i+1 below. That matching is what lets the blanking write hit the right key.
@@ -1460,7 +1460,7 @@ public class UserDataController : MonoBehaviour {
           // returning. The gap it leaves closes on the next GetCurEquippedWeaponNameList call.
           for (int i = 0; i < tNameList.Length; i = i + 1)
           {
-              if (tapedWeaponName == tNameList[i])
+              if (tappedWeaponName == tNameList[i])
               {
                   PlayerPrefs.SetString("CurWeaponEquiped_" + (i + 1).ToString(), string.Empty);
 
@@ -1480,13 +1480,13 @@ public class UserDataController : MonoBehaviour {
               {
                   PlayerPrefs.SetString("CurWeaponEquiped_" + i.ToString(), PlayerPrefs.GetString("CurWeaponEquiped_" + (i + 1).ToString()));
               }
-              PlayerPrefs.SetString("CurWeaponEquiped_" + tNameList.Length.ToString(), tapedWeaponName);
+              PlayerPrefs.SetString("CurWeaponEquiped_" + tNameList.Length.ToString(), tappedWeaponName);
           }
           else
           {
               // There is still room, so the weapon is appended after the last filled slot. After
               // packing, that is slot Length+1.
-              PlayerPrefs.SetString("CurWeaponEquiped_" + (tNameList.Length + 1).ToString(), tapedWeaponName);
+              PlayerPrefs.SetString("CurWeaponEquiped_" + (tNameList.Length + 1).ToString(), tappedWeaponName);
           }
       }
 
@@ -1848,7 +1848,7 @@ public class UserDataController : MonoBehaviour {
                         t.mFireRateSpriteName = "Rating_" + (6).ToString();
                         // The logo key joins GItemLogo_, the first three parts of id, and a level
                         // suffix. Example: id parts 1, 2, 3 at level 2 give GItemLogo_1_2_3_2.
-                        // Levels 0 and 1 both use suffix _1.
+                        // Level 1 uses suffix _1, and so does level 0 where a weapon gives it a logo.
                         t.mLogoSpriteName = "GItemLogo_" + id.mId_1.ToString() + "_" + id.mId_2.ToString() + "_" + id.mId_3.ToString() + "_1";
                         t.mNameDisplay = "Ballistic Knife";
                         break;
