@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Drives one NGUI label or sprite per instance: the three enum fields choose which game value this
-/// object shows. Each value is refreshed every frame.
+/// object shows. Each value is refreshed every frame, except the coin, gem, medkit and clip counts,
+/// which refresh on about one frame in five.
 /// </summary>
 public class UIDataReader : MonoBehaviour {
 

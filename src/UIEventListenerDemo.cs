@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Logs each UIMenuDirector event, as an example of subscribing to them.
+/// Logs UIMenuDirector's pause, menu, play, restart, resume and mode-select events, as an example
+/// of subscribing to them.
 /// </summary>
 public class UIEventListenerDemo : MonoBehaviour {
 	
@@ -50,7 +51,7 @@ public class UIEventListenerDemo : MonoBehaviour {
 	/// <summary>
 	/// The tag is received but not used in the log.
 	/// </summary>
-	void OnModSelect(UIMenuDirector.SceneModTag sTag){
+	void OnModSelect(UIMenuDirector.SceneModTag mTag){
 		Debug.Log("Receive a game Mod Select event.");
 	}
 	

@@ -43,8 +43,8 @@ public class UIStoreWeaponPrefab : MonoBehaviour {
 
 
 	/// <summary>
-	/// This only ever sets widgets on or off one way, so an entry reused with different info can
-	/// keep states from an earlier call.
+	/// The buy controls are only ever switched off, and the currency icon and button text only set to
+	/// "Gem" and "Unlock", so an entry reused with different info can keep those from an earlier call.
 	/// </summary>
 	public void readData (GItemInfo info){
 

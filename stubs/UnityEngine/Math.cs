@@ -197,7 +197,7 @@ namespace UnityEngine
         /// <summary>min inclusive, max exclusive (max itself when the two are equal).</summary>
         public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
 
-        /// <summary>Both ends inclusive.</summary>
+        /// <summary>min inclusive; max is never returned.</summary>
         public static float Range(float min, float max) { return min + (max - min) * (float)generator.NextDouble(); }
     }
 }
