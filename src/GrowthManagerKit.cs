@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Kinds of growth prompt that UIPopMessageDirector shows as pop-ups.
+/// Kinds of growth prompt. UIPopMessageDirector shows the coin, exp and kill kinds as pop-ups.
 /// </summary>
 public enum GrowthPrometType
 {
